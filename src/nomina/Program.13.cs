@@ -1,0 +1,6 @@
+namespace nomina
+{
+    public partial class Program
+    {
+    }
+}

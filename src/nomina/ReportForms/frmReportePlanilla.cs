@@ -1,0 +1,95 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using System;
+using System.ComponentModel;
+using System.Data;
+
+namespace Nomina.ReportForms
+{
+    public partial class frmReportePlanilla : DevExpress.XtraEditors.XtraForm
+    {
+        string sPeriodos = "";
+        Boolean Devengados, Deducidos;
+        string sPath;
+        DataRow[] rows;
+        BackgroundWorker bw = new BackgroundWorker();
+        
+
+        public frmReportePlanilla()
+        {
+            InitializeComponent();
+        }
+
+        private void frmReportePlanilla_Load(object sender, EventArgs e)
+        {
+            APPClass.Periodos Periodos = new APPClass.Periodos();
+
+             gridPeriodos.DataSource = Periodos.getPeriodos;
+        }
+
+        private void HabilitarControles(Boolean Trabajando)
+        {
+            btnGenerar.Enabled = !Trabajando;
+            btnDetener.Enabled = Trabajando;
+            btnCerrar.Enabled = !Trabajando;
+
+        }
+
+        private void btnGenerar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            // Generate and Close stay disabled while the worker runs; only Stop is enabled.
+            HabilitarControles(true);
+
+            int i;
+            rows = new DataRow[gvPeriodos.SelectedRowsCount];
+            for (i = 0; i < gvPeriodos.SelectedRowsCount; i++)
+            {
+                // Negative handles are group rows, not data rows, so they carry no id.
+                if (gvPeriodos.GetSelectedRows()[i] >= 0)
+                {
+                    DataRow row = gvPeriodos.GetDataRow(gvPeriodos.GetSelectedRows()[i]);
+                    // Each id is quoted and followed by a comma, so two selected periods 7 and 9
+                    // give '7','9', after the trailing comma is trimmed.
+                    sPeriodos = sPeriodos + "'" + row["id"].ToString() + "',";
+                }
+            }
+            sPeriodos = sPeriodos.TrimEnd(new char[] { ',' });
+
+            // The switches are read here on the UI thread so the worker only sees plain booleans.
+            Devengados = swDevengados.Checked;
+            Deducidos = swDeducidos.Checked;
+
+            bw.WorkerReportsProgress = true;
+            bw.DoWork += GenerarReporte;
+            bw.ProgressChanged += bw_ProgessChanged;
+            bw.RunWorkerCompleted += FinGeneragion;
+            bw.RunWorkerAsync();
+
+
+        }
+
+        private void FinGeneragion(object sender, RunWorkerCompletedEventArgs e)
+        {
+           
+        }
+
+        private void bw_ProgessChanged(object sender, ProgressChangedEventArgs e)
+        {
+        }
+
+        private void GenerarReporte(object sender, DoWorkEventArgs e)
+        {
+            System.Collections.Generic.List<string> SelectedIDPeriodos = new System.Collections.Generic.List<string>();
+            // The quoted, comma-joined period list and the switch values were captured on the UI
+            // thread in btnGenerar_ItemClick before the worker started.
+            APPClass.Planilla Planilla = new APPClass.Planilla(sPeriodos, Devengados, Deducidos);
+            for (int i = 0; i < gvPeriodos.SelectedRowsCount; i++)
+            {
+                SelectedIDPeriodos.Add(gvPeriodos.GetRowCellValue(gvPeriodos.GetSelectedRows()[i], "id").ToString());
+            }
+
+            Planilla.GenerarArchivo(sPath, SelectedIDPeriodos, bw);
+
+        }
+    }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using App.Entities;
+using App.Entities.ADO;
+using Nomina.Cargues;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraEditors;
+
+namespace Nomina.ReportForms
+{
+    public partial class frmRiesgosProfesionales : DevExpress.XtraEditors.XtraForm
+    {
+        public frmRiesgosProfesionales()
+        {
+            InitializeComponent();
+        }
+
+        private void frmRiesgosProfesionales_Load(object sender, EventArgs e)
+        {
+
+            int minYear = new APPClass.InformeTotalSaludPension().AnioMinimo;
+            int maxYear = new APPClass.InformeTotalSaludPension().AnioMaximo;
+
+            nAnio.Minimum = minYear;
+            nAnio.Maximum = maxYear;
+
+            // Setting the year raises ValueChanged, which loads the months, picks one and through
+            // that fills the employee grid.
+            nAnio.Value = maxYear;
+
+        }
+
+        private void btnGenerar_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        {
+            string Periodos = "";
+
+            if (gvPeriodos.SelectedRowsCount > 0)
+            {
+                for (int i = 0; i < gvPeriodos.SelectedRowsCount; i++)
+                {
+                    // Negative handles are group rows, which carry no codigo, so they are skipped.
+                    if (gvPeriodos.GetSelectedRows()[i] >= 0)
+                    {
+                        Periodos = Periodos + gvPeriodos.GetRowCellValue(gvPeriodos.GetSelectedRows()[i], "codigo").ToString() + ",";
+                    }
+                }
+
+                int _anio = Convert.ToInt16(nAnio.Value);
+
+                // If only group rows were selected this leaves an empty list.
+                Periodos = Periodos.Trim(',');
+
+                // The heading shows the month's display text while the query below uses its
+                // numeric value.
+                Reportes.rptRiesgos report = new Reportes.rptRiesgos("Año: "+_anio+" Mes: "+cmbMes.Text);
+
+                APPClass.RiesgosProfesionales riesgos = new APPClass.RiesgosProfesionales();
+                report.DataSource = riesgos.getDSReporteRiesgos(Periodos,_anio,Convert.ToInt16(cmbMes.EditValue));
+
+                report.CreateDocument();
+                new DevExpress.XtraReports.UI.ReportPrintTool(report).ShowPreview();
+            }
+            else
+                MessageBox.Show("Seleccione Periodos");
+
+                       
+
+            
+        }
+        private void btnCerrar_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        {
+            this.Close();
+        }
+
+        private void nAnioInicial_ValueChanged(object sender, EventArgs e)
+        {
+            Int16 _anio = Convert.ToInt16(nAnio.Value);
+            APPClass.InformeTotalSaludPension calc = new APPClass.InformeTotalSaludPension();
+            calc.Anio = Convert.ToInt16(_anio);
+            cmbMes.Properties.DataSource = (new APPClass.Periodos()).getMesesByAnio(Convert.ToInt16(_anio));
+            cmbMes.Properties.ValueMember = "mes";
+            cmbMes.Properties.DisplayMember = "nombre_mes";
+            // Selects the month whose mes equals the row count; with months numbered 1 to 7 this
+            // is month 7, the latest.
+            cmbMes.EditValue = (cmbMes.Properties.DataSource as DataTable).Rows.Count;
+        }
+
+        private void cmbMesInicial_EditValueChanged(object sender, EventArgs e)
+        {
+            int _anio = Convert.ToInt16(nAnio.Value);
+            int _mes = Convert.ToInt16(cmbMes.EditValue.ToString());
+
+            gridPeriodos.DataSource = (new APPClass.Periodos()).getEmpleadosByAnioMes(_anio, _mes);
+            // All employees start selected, so the report covers everyone unless rows are
+            // unchecked.
+            gvPeriodos.SelectAll();
+        }        
+    }
+}
