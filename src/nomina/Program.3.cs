@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 
 namespace nomina
 {
-    public class Program
+    public partial class Program
 
     {
         /// <summary>

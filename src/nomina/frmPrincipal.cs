@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Forms;
+
+namespace Nomina
+{
+    /// <summary>
+    /// Ventana principal: un menú con una entrada por pantalla.
+    /// </summary>
+    public class frmPrincipal : Form
+    {
+        private MenuStrip menu = new MenuStrip();
+
+        public frmPrincipal()
+        {
+            Text = "Nómina";
+            Width = 900;
+            Height = 600;
+            MainMenuStrip = menu;
+            Controls.Add(menu);
+        }
+
+        /// <summary>Agrega al menú una entrada que abre la pantalla que crea <paramref name="crear"/>.</summary>
+        private void Agregar(string menuPadre, string texto, Func<Form> crear)
+        {
+            ToolStripMenuItem padre = null;
+            foreach (ToolStripMenuItem item in menu.Items)
+                if (item.Text == menuPadre)
+                    padre = item;
+            if (padre == null)
+            {
+                padre = new ToolStripMenuItem(menuPadre);
+                menu.Items.Add(padre);
+            }
+            padre.DropDownItems.Add(texto, null, (s, e) => crear().Show());
+        }
+    }
+}
