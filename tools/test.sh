@@ -1,0 +1,29 @@
+#!/usr/bin/env bash
+# Builds everything and runs every test. Usage: bash tools/test.sh
+set -uo pipefail
+cd "$(dirname "$0")/.."
+bash tools/setup.sh || exit 1
+dotnet build Nomina.slnx -nologo -v q || exit 1
+
+limpiar() {
+    :
+    # --- stop services (database, stand-in service) ---
+}
+trap limpiar EXIT
+
+# --- start services (database, stand-in service) ---
+
+export MONO_IOMAP=all
+log=$(mktemp)
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/Nomina.Tests/bin/Debug/net48/Nomina.Tests.dll -noshadow "$@" 2>&1 | tee "$log"
+rc=${PIPESTATUS[0]}
+
+linea=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1)
+total=$(echo "$linea" | sed -E 's/.*Total: ([0-9]+).*/\1/')
+errores=$(echo "$linea" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+fallidos=$(echo "$linea" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
+omitidos=$(echo "$linea" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+total=${total:-0}; errores=${errores:-0}; fallidos=${fallidos:-0}; omitidos=${omitidos:-0}
+echo "$((total - errores - fallidos - omitidos)) passed, $((errores + fallidos)) failed"
+[ "$rc" -eq 0 ] && [ "$total" -gt 0 ] && [ $((errores + fallidos)) -eq 0 ]
