@@ -94,9 +94,9 @@ namespace nomina
                                 doc.Add(image);
                             }
                         }//FIN DEL FOR
-                        doc.Close();
-                        writer.Close();
                     }
+                    doc.Close();
+                    writer.Close();
                 }
             }
         }
