@@ -6,6 +6,8 @@ bash tools/setup.sh || exit 1
 dotnet build src/nomina/Nomina.csproj -nologo -v q || exit 1
 
 # --- start services (database) ---
+bash tools/db.sh start || exit 1
+raiz=$(pwd); trap 'bash "$raiz/tools/db.sh" stop' EXIT
 
 export MONO_IOMAP=all
 cd src/nomina/bin/Debug/net48

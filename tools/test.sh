@@ -8,10 +8,12 @@ dotnet build Nomina.slnx -nologo -v q || exit 1
 limpiar() {
     :
     # --- stop services (database, stand-in service) ---
+    bash tools/db.sh stop
 }
 trap limpiar EXIT
 
 # --- start services (database, stand-in service) ---
+bash tools/db.sh start && bash tools/db.sh create nomina_pruebas || exit 1
 
 export MONO_IOMAP=all
 log=$(mktemp)

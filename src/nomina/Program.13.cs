@@ -10,7 +10,12 @@ namespace nomina
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Nomina.frmPrincipal());
+
+            // Sin ingreso (Cancelar) el programa termina.
+            Nomina.frmSeguridad f = new Nomina.frmSeguridad();
+            if (f.ShowDialog() != DialogResult.OK || !f.Autenticado)
+                return;
+            Application.Run(new Nomina.frmPrincipal(f.u));
         }
     }
 }

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using APPClass;
 using DevExpress.XtraGrid.Views.Grid;
-using System.Data.Entity;
+using Microsoft.EntityFrameworkCore;
 
 namespace Nomina
 {

@@ -2,7 +2,7 @@ using APPClass;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using System;
-using System.Data.Entity;
+using Microsoft.EntityFrameworkCore;
 using System.Linq;
 using System.Windows.Forms;
 

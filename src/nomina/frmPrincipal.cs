@@ -10,8 +10,12 @@ namespace Nomina
     {
         private MenuStrip menu = new MenuStrip();
 
-        public frmPrincipal()
+        /// <summary>El usuario que ingresó por frmSeguridad.</summary>
+        public APPClass.Usuarios u;
+
+        public frmPrincipal(APPClass.Usuarios u)
         {
+            this.u = u;
             Text = "Nómina";
             Width = 900;
             Height = 600;

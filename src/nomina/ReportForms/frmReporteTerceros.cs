@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Dynamic;
 using System.Windows.Forms;
-using App.Entities;
-using Nomina.Functions;
 using DevExpress.XtraReports.UI;
-using App.Entities.ADO;
-using Nomina.Cargues;
 
 namespace Nomina.ReportForms
 {

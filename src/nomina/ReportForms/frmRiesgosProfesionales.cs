@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using App.Entities;
-using App.Entities.ADO;
-using Nomina.Cargues;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
 

@@ -1,0 +1,276 @@
+-- Esquema de la base de datos nomina (PostgreSQL) y las filas que el programa necesita para arrancar.
+-- Los nombres sin comillas quedan en minúsculas (tbl_HorasExtras es tbl_horasextras).
+-- Cada pantalla agrega aquí sus tablas.
+
+create extension if not exists pgcrypto;
+
+-- Usuarios del programa; la clave se guarda con crypt (pgcrypto).
+create table usuarios (
+    id serial primary key,
+    usuario varchar(30) not null unique,
+    clave text not null,
+    nombre varchar(100) not null default '',
+    administrador boolean not null default false
+);
+
+-- Datos de la entidad (una sola fila).
+create table tbl_parametro (
+    id serial primary key,
+    nit varchar(20),
+    nombre_entidad varchar(150)
+);
+
+create table tbl_cargos (
+    id serial primary key,
+    codigo varchar(20),
+    nombre varchar(100) not null,
+    grado varchar(20),
+    salario numeric(18,2)
+);
+
+create table tbl_personal (
+    codigo varchar(20) primary key,
+    nombre varchar(100),
+    apellido varchar(100),
+    sueldo numeric(18,2),
+    cargo int references tbl_cargos(id) on delete set null,
+    horas_extras boolean not null default false
+);
+
+create table tbl_periodos (
+    id serial primary key,
+    anio int not null,
+    mes int not null,
+    periodo int not null,
+    cerrado boolean not null default false
+);
+
+create table tbl_grupos (
+    id serial primary key,
+    nombre varchar(100),
+    HorasExtras boolean not null default false
+);
+
+create table tbl_conceptos (
+    id serial primary key,
+    nombre varchar(100),
+    formula text,
+    grupo_id int references tbl_grupos(id)
+);
+
+create table tbl_HorasExtras (
+    id serial primary key,
+    periodoID int not null references tbl_periodos(id),
+    codigo varchar(20) references tbl_personal(codigo),
+    sueldo numeric(18,2),
+    conceptoID int references tbl_conceptos(id),
+    cantidad numeric(18,2),
+    valor numeric(18,0)
+);
+
+-- Movimientos (novedades) de nómina por empleado, periodo y concepto.
+create table tbl_nomina (
+    id serial primary key,
+    codigo varchar(20) not null references tbl_personal(codigo),
+    periodo_id int not null references tbl_periodos(id),
+    concepto_id int references tbl_conceptos(id),
+    cantidad double precision not null default 0,
+    tipo_id int not null default 1,
+    valor bigint not null default 0,
+    factor_salarial boolean not null default false
+);
+
+-- Filas iniciales: el administrador (usuario admin, clave admin) y la fila de parámetros.
+insert into usuarios (usuario, clave, nombre, administrador)
+values ('admin', crypt('admin', gen_salt('bf')), 'Administrador', true);
+
+insert into tbl_parametro (nit, nombre_entidad) values ('900000000', 'ENTIDAD');
+
+-- [conceptos] Conceptos de liquidación: sus columnas (cada una como la propiedad de
+-- APPClass.ConceptosLiquidacion), módulos, tipos, variables de fórmula, terceros y los fondos
+-- parafiscales de cada concepto; con las filas que piden sus listas.
+alter table tbl_conceptos
+    add column alias varchar(100),
+    add column tipo_concepto int,
+    add column modulo_id int,
+    add column posiciones_decimales int not null default 0,
+    add column aproximacion int not null default 0,
+    add column nit varchar(20),
+    add column afecta_tercero boolean not null default false,
+    add column factor_salarial boolean not null default false,
+    add column concepto_general boolean not null default false,
+    add column es_valor boolean not null default false,
+    add column es_cantidad boolean not null default false,
+    add column imprimir boolean not null default false,
+    add column vacacion boolean not null default false,
+    add column concepto_prima_servicios boolean not null default false,
+    add column cesantias boolean not null default false,
+    add column concepto_interes boolean not null default false,
+    add column es_fondo_solidaridad boolean not null default false,
+    add column es_salud boolean not null default false,
+    add column es_pension boolean not null default false,
+    add column AfectaRetefuente boolean not null default false,
+    add column AfectaParafiscales boolean not null default false,
+    add column ConceptoProviciona boolean not null default false,
+    add column bsp boolean not null default false,
+    add column InteresCesantias boolean not null default false,
+    add column PrimaNavidad boolean not null default false,
+    add column fna boolean not null default false,
+    add column RecargoNocturno boolean not null default false,
+    add column PrimaExtralegal boolean not null default false,
+    add column PrimaVacaciones boolean not null default false,
+    add column PrimaAntiguedad boolean not null default false,
+    add column BonificacionRecreacion boolean not null default false,
+    add column SLN boolean not null default false,
+    add column LMA boolean not null default false,
+    add column APV boolean not null default false,
+    add column IRL boolean not null default false,
+    add column IGE boolean not null default false,
+    add column RequiereFechas boolean not null default false,
+    add column ReajusteSalarial boolean not null default false,
+    add column VacacionesDisfrutadas boolean not null default false,
+    add column Subsistencia boolean not null default false;
+
+create table tbl_modulos (
+    id serial primary key,
+    nombre varchar(100) not null
+);
+
+-- Tipo de concepto: 1 devengo, 2 deducción (tbl_nomina.tipo_id usa los mismos).
+create table tbl_tipos_concepto (
+    id int primary key,
+    nombre varchar(50) not null
+);
+
+-- Variables que se pueden usar en las fórmulas.
+create table tbl_variables (
+    id serial primary key,
+    variable varchar(50) not null unique
+);
+
+create table tbl_terceros (
+    numero_identificacion varchar(20) primary key,
+    razon_social varchar(150) not null
+);
+
+alter table tbl_conceptos
+    add foreign key (tipo_concepto) references tbl_tipos_concepto(id),
+    add foreign key (modulo_id) references tbl_modulos(id);
+
+-- Fondos parafiscales que afecta cada concepto.
+create table tbl_conceptos_parafiscales (
+    concepto_id int not null references tbl_conceptos(id) on delete cascade,
+    parafiscal_id int not null,
+    primary key (concepto_id, parafiscal_id)
+);
+
+insert into tbl_grupos (nombre, HorasExtras) values
+    ('SALARIOS', false), ('HORAS EXTRAS Y RECARGOS', true), ('PRESTACIONES SOCIALES', false),
+    ('SEGURIDAD SOCIAL', false), ('OTROS DEVENGOS', false), ('OTRAS DEDUCCIONES', false);
+insert into tbl_modulos (nombre) values
+    ('NOMINA'), ('VACACIONES'), ('PRIMA DE SERVICIOS'), ('CESANTIAS'), ('LIQUIDACION DEFINITIVA');
+insert into tbl_tipos_concepto (id, nombre) values (1, 'DEVENGO'), (2, 'DEDUCCION');
+insert into tbl_variables (variable) values ('SALARIO_BASICO'), ('CANTIDAD');
+insert into tbl_terceros (numero_identificacion, razon_social) values
+    ('800197268', 'DIRECCION DE IMPUESTOS Y ADUANAS NACIONALES'),
+    ('899999034', 'SERVICIO NACIONAL DE APRENDIZAJE SENA'),
+    ('899999239', 'INSTITUTO COLOMBIANO DE BIENESTAR FAMILIAR');
+
+-- [maestros] Fondos de cesantías y de pensiones, centros de costo y de contabilidad, fondos
+-- parafiscales, administradoras de riesgos laborales, UVT por año y la tabla de retención en la
+-- fuente por ingresos laborales (art. 383 del Estatuto Tributario, rangos en UVT).
+create table tbl_cesantias (
+    id serial primary key,
+    nit varchar(20) not null,
+    nombre varchar(150) not null,
+    direccion varchar(150),
+    telefono varchar(50)
+);
+
+create table tbl_pension (
+    id serial primary key,
+    nit varchar(20) not null,
+    nombre varchar(150) not null,
+    direccion varchar(150),
+    telefono varchar(50)
+);
+
+create table tbl_centros_contabilidad (
+    codigo varchar(20) primary key,
+    nombre varchar(100) not null
+);
+
+-- porcentaje_retefuente es una fracción (0.035 es 3,5 %); cc es el centro de contabilidad.
+create table tbl_centros_costo (
+    id serial primary key,
+    nombre varchar(100) not null,
+    riesgos boolean not null default false,
+    parafiscales boolean not null default false,
+    seguridad_social boolean not null default false,
+    pension boolean not null default false,
+    honorarios boolean not null default false,
+    retefuente boolean not null default false,
+    porcentaje_retefuente numeric(9,6) not null default 0,
+    concepto_retefuente int references tbl_conceptos(id) on delete set null,
+    cc varchar(20),
+    pensionados boolean not null default false
+);
+
+-- porcentaje es una fracción (0.04 es 4 %); las marcas dicen qué aporte recibe el fondo.
+create table tbl_parafiscales (
+    id serial primary key,
+    nombre varchar(100) not null,
+    nit varchar(20),
+    porcentaje numeric(9,6) not null default 0,
+    sena boolean not null default false,
+    icbf boolean not null default false,
+    ccf boolean not null default false,
+    men boolean not null default false,
+    esap boolean not null default false
+);
+
+create table tbl_fondos_riesgos (
+    id serial primary key,
+    codigo varchar(20),
+    nit varchar(20),
+    nombre varchar(150),
+    direccion varchar(150),
+    telefono varchar(50)
+);
+
+create table tbl_uvt (
+    id serial primary key,
+    anio int not null unique,
+    valor int not null
+);
+
+-- desde y hasta en UVT (hasta vacío: en adelante); tarifa marginal como fracción.
+create table tbl_retefuente_instrucciones (
+    id serial primary key,
+    desde numeric(12,2) not null,
+    hasta numeric(12,2),
+    tarifa numeric(6,4) not null,
+    instruccion text not null
+);
+
+insert into tbl_centros_contabilidad (codigo, nombre) values
+    ('01', 'ADMINISTRACION'), ('02', 'OPERACION'), ('03', 'VENTAS');
+
+insert into tbl_parafiscales (nombre, nit, porcentaje, sena, icbf, ccf) values
+    ('CAJA DE COMPENSACION FAMILIAR', '', 0.04, false, false, true),
+    ('SENA', '899999034', 0.02, true, false, false),
+    ('ICBF', '899999239', 0.03, false, true, false);
+
+insert into tbl_uvt (anio, valor) values
+    (2010, 24555), (2011, 25132), (2012, 26049), (2013, 26841), (2014, 27485), (2015, 28279),
+    (2016, 29753), (2017, 31859), (2018, 33156), (2019, 34270), (2020, 35607), (2021, 36308),
+    (2022, 38004), (2023, 42412), (2024, 47065), (2025, 49799);
+
+insert into tbl_retefuente_instrucciones (desde, hasta, tarifa, instruccion) values
+    (0, 95, 0, '0'),
+    (95, 150, 0.19, '(Ingreso laboral gravado expresado en UVT menos 95 UVT) x 19%'),
+    (150, 360, 0.28, '(Ingreso laboral gravado expresado en UVT menos 150 UVT) x 28% más 10 UVT'),
+    (360, 640, 0.33, '(Ingreso laboral gravado expresado en UVT menos 360 UVT) x 33% más 69 UVT'),
+    (640, 945, 0.35, '(Ingreso laboral gravado expresado en UVT menos 640 UVT) x 35% más 162 UVT'),
+    (945, 2300, 0.37, '(Ingreso laboral gravado expresado en UVT menos 945 UVT) x 37% más 268 UVT'),
+    (2300, null, 0.39, '(Ingreso laboral gravado expresado en UVT menos 2300 UVT) x 39% más 770 UVT');

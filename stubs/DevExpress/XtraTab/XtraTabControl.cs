@@ -1,0 +1,22 @@
+// Stand-in for DevExpress (not served by any registry): the tab control and its pages are the WinForms ones.
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraTab
+{
+    public class XtraTabPage : TabPage
+    {
+    }
+
+    public class XtraTabControl : TabControl, ISupportInitialize
+    {
+        public XtraTabPage SelectedTabPage
+        {
+            get { return SelectedTab as XtraTabPage; }
+            set { SelectedTab = value; }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
