@@ -157,7 +157,7 @@ alter table tbl_conceptos
     add foreign key (tipo_concepto) references tbl_tipos_concepto(id),
     add foreign key (modulo_id) references tbl_modulos(id);
 
--- Fondos parafiscales que afecta cada concepto.
+-- Fondos parafiscales que afecta cada concepto (parafiscal_id es el id de tbl_parafiscales).
 create table tbl_conceptos_parafiscales (
     concepto_id int not null references tbl_conceptos(id) on delete cascade,
     parafiscal_id int not null,
@@ -274,3 +274,55 @@ insert into tbl_retefuente_instrucciones (desde, hasta, tarifa, instruccion) val
     (640, 945, 0.35, '(Ingreso laboral gravado expresado en UVT menos 640 UVT) x 35% más 162 UVT'),
     (945, 2300, 0.37, '(Ingreso laboral gravado expresado en UVT menos 945 UVT) x 37% más 268 UVT'),
     (2300, null, 0.39, '(Ingreso laboral gravado expresado en UVT menos 2300 UVT) x 39% más 770 UVT');
+
+-- [empleados] Datos del empleado que leen las pantallas (lista con foto y centro, hoja de vida,
+-- vacaciones) y sus parámetros de retención en la fuente: los conceptos de pagos laborales (P),
+-- rentas exentas (R) y deducciones (D, con su tope mensual en UVT), el valor de cada concepto por
+-- empleado y sus declaraciones de renta de vigencias anteriores.
+alter table tbl_personal
+    add column id serial unique,
+    add column email varchar(100) not null default '',
+    add column centro int references tbl_centros_costo(id) on delete set null,
+    add column fechaing date,
+    add column activo boolean not null default true,
+    add column cesantias int references tbl_cesantias(id) on delete set null,
+    add column pension int references tbl_pension(id) on delete set null,
+    add column foto bytea;
+
+create table tbl_retefuente_conceptos (
+    id serial primary key,
+    tipo varchar(1) not null check (tipo in ('P', 'R', 'D')),
+    concepto varchar(150) not null,
+    tope_uvt numeric(12,2)
+);
+
+create table tbl_retefuente_empleado (
+    id serial primary key,
+    codigo varchar(20) not null references tbl_personal(codigo) on delete cascade,
+    concepto_id int not null references tbl_retefuente_conceptos(id) on delete cascade,
+    valor numeric(18,2) not null default 0,
+    unique (codigo, concepto_id)
+);
+
+create table tbl_retefuente_declaraciones (
+    id serial primary key,
+    codigo varchar(20) not null references tbl_personal(codigo) on delete cascade,
+    vigencia int,
+    valor numeric(18,0) not null default 0
+);
+
+insert into tbl_retefuente_conceptos (tipo, concepto, tope_uvt) values
+    ('P', 'Salarios', null),
+    ('P', 'Honorarios', null),
+    ('P', 'Comisiones', null),
+    ('P', 'Prestaciones sociales', null),
+    ('P', 'Viáticos', null),
+    ('P', 'Gastos de representación', null),
+    ('P', 'Otros pagos laborales', null),
+    ('R', 'Aportes voluntarios a fondos de pensiones', null),
+    ('R', 'Ahorro en cuentas AFC', null),
+    ('R', 'Cesantías e intereses sobre cesantías', null),
+    ('R', 'Otras rentas exentas', null),
+    ('D', 'Intereses por préstamos de vivienda', 100),
+    ('D', 'Dependientes', 32),
+    ('D', 'Medicina prepagada', 16);

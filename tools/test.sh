@@ -8,11 +8,17 @@ dotnet build Nomina.slnx -nologo -v q || exit 1
 limpiar() {
     :
     # --- stop services (database, stand-in service) ---
+    [ -n "${servicio:-}" ] && kill "$servicio"
     bash tools/db.sh stop
 }
 trap limpiar EXIT
 
 # --- start services (database, stand-in service) ---
+# The stand-in service stubs/ServicioNomina, at the port of the setting ServicioNomina in the tests' App.config.
+puerto=$(sed -n 's/.*key="ServicioNomina" value="http:\/\/127\.0\.0\.1:\([0-9]*\)".*/\1/p' tests/Nomina.Tests/App.config)
+mono stubs/ServicioNomina/bin/Debug/net48/ServicioNomina.exe "$puerto" >/dev/null 2>&1 &
+servicio=$!
+for i in $(seq 50); do (echo >/dev/tcp/127.0.0.1/$puerto) 2>/dev/null && break; sleep 0.2; done
 bash tools/db.sh start && bash tools/db.sh create nomina_pruebas || exit 1
 
 export MONO_IOMAP=all

@@ -16,7 +16,7 @@ namespace nomina
 		 public  string crmcli(string url,string identificacion )
 		{
 			string resultado=null;
-			var client = new RestClient("https://crm.example/ws/index.php/oportunidad/");
+			var client = new RestClient(Servicio("https://crm.example/ws/index.php/oportunidad/"));
 			var request = new RestRequest(Method.POST);
 			request.AddHeader("postman-token", "a3d2f9c6-0657-8a41-cd0b-68355a5ec73b");
 			request.AddHeader("cache-control", "no-cache");

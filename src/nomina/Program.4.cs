@@ -71,7 +71,7 @@ namespace nomina
         {
             string respuesta = "";
             String s = "Bearer token_obligado".Replace("token_obligado", token);
-            var client = new RestClient("https://servicios.afacturar.com/api/v2/datos_obligado");
+            var client = new RestClient(Servicio("https://servicios.afacturar.com/api/v2/datos_obligado"));
             var request = new RestRequest(Method.POST);
             request.AddHeader("postman-token", "fe61cd9b-afa1-3980-c23a-7dcf82fa639d");
             request.AddHeader("cache-control", "no-cache");

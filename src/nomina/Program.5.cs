@@ -13,21 +13,12 @@ namespace nomina
     public partial class Program
     {
         /// <summary>
-        /// Builds the delete request from pipe-separated "key=value" strings, posts it and returns
-        /// the raw reply body. A section whose input is exactly "N/A" is left out of the JSON,
-        /// except cambio_de_moneda, which gets defaults. Returns an empty string when the call
-        /// throws.
+        /// Builds the sections that Eliminar, Enviar and Reemplazar share (generalidades, encabezado with its
+        /// notas, cambio_de_moneda, informacion_trabajador with its nombre, and informacion_nomina) and returns
+        /// the root object; a section whose input is exactly "N/A" is left out, except cambio_de_moneda.
         /// </summary>
-        public string Eliminar(string url, string token, string documento_obligado, string testid, string generalidades, string encabezado1, string nota1, string cambio_de_moneda1, string informacion_trabajador1, string nombre1, string informacion_nomina1)
+        dynamic Secciones(string generalidades, string encabezado1, string nota1, string cambio_de_moneda1, string informacion_trabajador1, string nombre1, string informacion_nomina1)
         {
-            string respuesta = "";
-
-            // Any non-empty testid replaces the url argument with the habilitacion endpoint, so
-            // the caller's url only applies when testid is empty.
-            if (testid != "")
-            {
-                url = "https://servicios-habilitacion.afacturar.com/api/nomina/eliminar";
-            }
             //Nodo nomina
 
             dynamic nomina = new System.Dynamic.ExpandoObject();
@@ -410,6 +401,26 @@ namespace nomina
             }
 //fin generalidades 
             
+            return nomina;
+        }
+
+        /// <summary>
+        /// Builds the delete request from pipe-separated "key=value" strings, posts it and returns
+        /// the raw reply body. A section whose input is exactly "N/A" is left out of the JSON,
+        /// except cambio_de_moneda, which gets defaults. Returns an empty string when the call
+        /// throws.
+        /// </summary>
+        public string Eliminar(string url, string token, string documento_obligado, string testid, string generalidades, string encabezado1, string nota1, string cambio_de_moneda1, string informacion_trabajador1, string nombre1, string informacion_nomina1)
+        {
+            string respuesta = "";
+
+            // Any non-empty testid replaces the url argument with the habilitacion endpoint, so
+            // the caller's url only applies when testid is empty.
+            if (testid != "")
+            {
+                url = Servicio("https://servicios-habilitacion.afacturar.com/api/nomina/eliminar");
+            }
+            dynamic nomina = Secciones(generalidades, encabezado1, nota1, cambio_de_moneda1, informacion_trabajador1, nombre1, informacion_nomina1);
             string json = JsonConvert.SerializeObject(nomina, Formatting.None).Trim();
 // generalidades sits beside the "nomina" list, not inside element 0.
 var client = new RestClient(url);

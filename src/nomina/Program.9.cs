@@ -12,7 +12,7 @@ namespace nomina {
         /// </summary>
         public string consulta_obligado(string obligado, string pass) {
             string retorno = "";
-            var client = new RestClient("https://servicios.afacturar.com/api/token_obligado");
+            var client = new RestClient(Servicio("https://servicios.afacturar.com/api/token_obligado"));
             var request = new RestRequest(Method.POST);
             request.AddHeader("postman-token", "34328e5f-59ae-a7cd-5e4b-9251519c6cdf");
             request.AddHeader("cache-control", "no-cache");
@@ -30,7 +30,7 @@ namespace nomina {
         /// </summary>
         public string genpdf(string identificacion) {
             string retorno = "";
-            var client = new RestClient("https://servicios.afacturar.com/api/token_obligado");
+            var client = new RestClient(Servicio("https://servicios.afacturar.com/api/token_obligado"));
             var request = new RestRequest(Method.POST);
             request.AddHeader("Postman-Token", "8390bb7a-ebb9-4553-bc88-a4b166a5568f");
             request.AddHeader("postman-token", "20161747-e882-48ed-712d-a7c8d175ca3f");

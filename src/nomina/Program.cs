@@ -103,7 +103,7 @@ namespace nomina
 
         public string transacciones_emitidas(string documentoobligado, string token, string prefijo, string numero)
         {
-            var client = new RestClient("https://servicios.belritro.com/api/nomina/transacciones_emitidas");
+            var client = new RestClient(Servicio("https://servicios.belritro.com/api/nomina/transacciones_emitidas"));
             var request = new RestRequest(Method.POST);
             request.AddHeader("postman-token", "78d7df38-7506-c3d3-5f03-7b074916d39a");
             request.AddHeader("cache-control", "no-cache");

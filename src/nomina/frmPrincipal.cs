@@ -21,6 +21,8 @@ namespace Nomina
             Height = 600;
             MainMenuStrip = menu;
             Controls.Add(menu);
+            Agregar("Conceptos", "Conceptos de Liquidación", () => new frmConceptosLiquidacion(u, true));
+            Agregar("Conceptos", "Lista de Conceptos", () => new frmListaConceptos());
         }
 
         /// <summary>Agrega al menú una entrada que abre la pantalla que crea <paramref name="crear"/>.</summary>

@@ -33,7 +33,6 @@ namespace DevExpress.Utils
 
     public class ImageCollection : Component, ISupportInitialize
     {
-        public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
 
         public ImageCollectionImages Images { get; } = new ImageCollectionImages();

@@ -14,9 +14,9 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
-        public BarItem Item { get; }
-        public BarItemLink Link { get; }
+        internal ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        internal BarItem Item { get; }
+        internal BarItemLink Link { get; }
     }
 
     public class BarItemImageOptions
@@ -51,7 +51,7 @@ namespace DevExpress.XtraBars
 
         internal Image ShownImage { get { return glyph ?? ImageOptions.Image ?? largeGlyph ?? ImageOptions.LargeImage; } }
 
-        protected void OnItemClick(BarItemLink link) { ItemClick?.Invoke(this, new ItemClickEventArgs(this, link)); }
+        internal void OnItemClick(BarItemLink link) { ItemClick?.Invoke(this, new ItemClickEventArgs(this, link)); }
 
         // The tool strip items that show this item for one link.
         internal IEnumerable<ToolStripItem> CreateToolStripItems(BarItemLink link, bool inMenu = false)
@@ -62,7 +62,7 @@ namespace DevExpress.XtraBars
             return made;
         }
 
-        protected abstract IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu);
+        internal abstract IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu);
 
         internal void Update()
         {
@@ -75,7 +75,7 @@ namespace DevExpress.XtraBars
             }
         }
 
-        protected virtual void UpdateShown(ToolStripItem t)
+        internal virtual void UpdateShown(ToolStripItem t)
         {
             if (t is ToolStripButton || t is ToolStripDropDownButton || t is ToolStripMenuItem || t is ToolStripStatusLabel)
             {
@@ -89,7 +89,7 @@ namespace DevExpress.XtraBars
     {
         public BarButtonItem() { }
 
-        protected override IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu)
+        internal override IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu)
         {
             ToolStripItem b = inMenu ? (ToolStripItem)new ToolStripMenuItem()
                 : new ToolStripButton { TextImageRelation = TextImageRelation.ImageAboveText, ImageScaling = ToolStripItemImageScaling.None };
@@ -106,7 +106,7 @@ namespace DevExpress.XtraBars
         public BarStaticItem() { }
         public StringAlignment TextAlignment { get { return textAlignment; } set { textAlignment = value; Update(); } }
 
-        protected override IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu)
+        internal override IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu)
         {
             return new ToolStripItem[] { new ToolStripStatusLabel { Name = Name } };
         }
@@ -120,7 +120,7 @@ namespace DevExpress.XtraBars
 
         public bool Checked { get { return isChecked; } set { isChecked = value; Update(); } }
 
-        protected override IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu)
+        internal override IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu)
         {
             ToolStripButton b = new ToolStripButton { Name = Name, CheckOnClick = true };
             b.CheckedChanged += (s, e) => { if (isChecked != b.Checked) { isChecked = b.Checked; Update(); } };
@@ -128,7 +128,7 @@ namespace DevExpress.XtraBars
             return new ToolStripItem[] { b };
         }
 
-        protected override void UpdateShown(ToolStripItem t)
+        internal override void UpdateShown(ToolStripItem t)
         {
             ToolStripButton b = (ToolStripButton)t;
             b.Text = (isChecked ? "[X] " : "[  ] ") + Caption;
@@ -154,7 +154,7 @@ namespace DevExpress.XtraBars
 
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
 
-        protected override IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu)
+        internal override IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu)
         {
             ToolStripDropDownButton d = new ToolStripDropDownButton { Name = Name, TextImageRelation = TextImageRelation.ImageAboveText, ImageScaling = ToolStripItemImageScaling.None };
             foreach (LinkPersistInfo info in LinksPersistInfo)
@@ -163,7 +163,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    // An editor on a bar: a spin box, a progress bar or a text box (by the repository item in Edit), with the caption before it.
+    // An editor on a bar: a progress bar or a text box (by the repository item in Edit), with the caption before it.
     public class BarEditItem : BarItem
     {
         private object editValue;
@@ -184,28 +184,27 @@ namespace DevExpress.XtraBars
 
         public void BeginUpdate() { }
 
-        protected override IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu)
+        internal override IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu)
         {
             List<ToolStripItem> items = new List<ToolStripItem>();
             if (Caption != "") items.Add(new ToolStripLabel(Caption));
             if (Edit is RepositoryItemProgressBar p)
                 items.Add(new ToolStripProgressBar { Name = Name, Minimum = p.Minimum, Maximum = p.Maximum, Step = p.Step });
-            else if (Edit is RepositoryItemSpinEdit)
-            {
-                NumericUpDown n = new NumericUpDown { Minimum = int.MinValue, Maximum = int.MaxValue };
-                n.ValueChanged += (s, e) => { if (!settingValue) editValue = (int)n.Value; };
-                items.Add(new ToolStripControlHost(n) { Name = Name });
-            }
             else
             {
+                // A spin editor takes a whole number; any other editor keeps the text.
                 ToolStripTextBox t = new ToolStripTextBox { Name = Name };
-                t.TextChanged += (s, e) => { if (!settingValue) editValue = t.Text; };
+                t.TextChanged += (s, e) =>
+                {
+                    if (settingValue) return;
+                    editValue = Edit is RepositoryItemSpinEdit && int.TryParse(t.Text, out int n) ? (object)n : t.Text;
+                };
                 items.Add(t);
             }
             return items;
         }
 
-        protected override void UpdateShown(ToolStripItem t)
+        internal override void UpdateShown(ToolStripItem t)
         {
             settingValue = true;
             if (t is ToolStripLabel l && !(t is ToolStripStatusLabel)) l.Text = Caption;
@@ -215,8 +214,6 @@ namespace DevExpress.XtraBars
                 t.AutoSize = false;
                 if (t is ToolStripProgressBar p)
                     p.Value = Math.Max(p.Minimum, Math.Min(p.Maximum, editValue == null ? p.Minimum : Convert.ToInt32(editValue)));
-                else if (t is ToolStripControlHost h && h.Control is NumericUpDown n)
-                    n.Value = editValue == null ? 0 : Convert.ToDecimal(editValue);
                 else if (t is ToolStripTextBox tb)
                     tb.Text = Convert.ToString(editValue);
             }

@@ -17,8 +17,8 @@ namespace DevExpress.XtraNavBar
 
     public class NavBarLinkEventArgs : EventArgs
     {
-        public NavBarLinkEventArgs(NavBarItemLink link) { Link = link; }
-        public NavBarItemLink Link { get; }
+        internal NavBarLinkEventArgs(NavBarItemLink link) { Link = link; }
+        internal NavBarItemLink Link { get; }
     }
 
     public class NavBarImageOptions

@@ -126,7 +126,6 @@ namespace DevExpress.XtraScheduler
 
     public class SchedulerStorage : Component, ISupportInitialize
     {
-        public SchedulerStorage() { }
         public SchedulerStorage(IContainer container) { container?.Add(this); }
 
         public void BeginInit() { }

@@ -15,7 +15,7 @@ namespace DevExpress.XtraBars.Ribbon
     // The ribbon's built-in collapse button: an item with nothing to show here.
     public class RibbonExpandCollapseItem : BarItem
     {
-        protected override IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu) { return new ToolStripItem[0]; }
+        internal override IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu) { return new ToolStripItem[0]; }
     }
 
     public class RibbonPageGroup : Component

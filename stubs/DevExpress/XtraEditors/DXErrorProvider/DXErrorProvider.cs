@@ -7,7 +7,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public class DXErrorProvider : ErrorProvider, ISupportInitialize
     {
-        public DXErrorProvider() { }
         public DXErrorProvider(IContainer container) : base(container) { }
 
         public void ClearErrors() { Clear(); }

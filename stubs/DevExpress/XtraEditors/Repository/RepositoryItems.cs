@@ -115,8 +115,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemProgressBar() { }
         public int Step { get; set; } = 10;
-        public int Minimum { get; set; }
-        public int Maximum { get; set; } = 100;
+        internal int Minimum { get; set; }
+        internal int Maximum { get; set; } = 100;
     }
 
     // One entry of a lookup's list: the ValueMember value and the DisplayMember text of a DataSource row.
