@@ -3,6 +3,7 @@
 # Usage: bash tools/db.sh start            initdb when needed, start, create database nomina when missing
 #        bash tools/db.sh create [name]     (re)create database name (default nomina) from db/nomina.sql
 #        bash tools/db.sh stop
+#        bash tools/db.sh status           exit 0 when the cluster is running
 # The cluster lives in .pgdata/ of the checkout (or /tmp/nomina-pgdata when the postgres user can't reach it).
 set -uo pipefail
 cd "$(dirname "$0")/.."
@@ -55,12 +56,15 @@ start)
 create)
     crear "${2:-nomina}" || exit 1
     ;;
+status)
+    [ -f "$PGDATA/PG_VERSION" ] && como "$bin/pg_ctl" -D "$PGDATA" status >/dev/null 2>&1
+    ;;
 stop)
     if [ -f "$PGDATA/PG_VERSION" ] && como "$bin/pg_ctl" -D "$PGDATA" status >/dev/null 2>&1; then
         como "$bin/pg_ctl" -D "$PGDATA" -w -s -m fast stop
     fi
     ;;
 *)
-    echo "usage: $0 start|create [name]|stop" >&2; exit 2
+    echo "usage: $0 start|create [name]|stop|status" >&2; exit 2
     ;;
 esac

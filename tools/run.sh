@@ -6,8 +6,9 @@ bash tools/setup.sh || exit 1
 dotnet build src/nomina/Nomina.csproj -nologo -v q || exit 1
 
 # --- start services (database) ---
+raiz=$(pwd)
+bash tools/db.sh status || trap 'bash "$raiz/tools/db.sh" stop' EXIT
 bash tools/db.sh start || exit 1
-raiz=$(pwd); trap 'bash "$raiz/tools/db.sh" stop' EXIT
 
 export MONO_IOMAP=all
 cd src/nomina/bin/Debug/net48

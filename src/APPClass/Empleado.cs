@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Npgsql;
 
 namespace APPClass
@@ -34,6 +36,13 @@ namespace APPClass
         public Empleado(string codigo)
         {
             this.codigo = codigo;
+        }
+
+        /// <summary>Con abrir, carga enseguida el registro del empleado, activo o no (AbrirEmpleado(false)).</summary>
+        public Empleado(string codigo, bool abrir) : this(codigo)
+        {
+            if (abrir)
+                AbrirEmpleado(false);
         }
 
         /// <summary>
@@ -146,6 +155,77 @@ namespace APPClass
                 "select codigo, trim(coalesce(nombre, '') || ' ' || coalesce(apellido, '')) as nombre_completo, activo from tbl_personal " +
                 "where centro = @centro order by nombre, apellido",
                 new NpgsqlParameter("centro", centroId));
+        }
+
+        /// <summary>
+        /// El desprendible de pago del empleado (codigo) en el periodo abierto: la tabla "liquidacion" (datos del
+        /// empleado y del periodo, totales y neto a pagar) y sus "movimientos"; sin filas si el empleado no tiene
+        /// movimientos en el periodo. Con varios periodos abiertos no se sabe cuál es el actual: lanza una excepción.
+        /// </summary>
+        public DataSet getDesprendiblePagoEmpleado
+        {
+            get { return Desprendibles(new[] { codigo ?? "" }, PeriodoAbierto()); }
+        }
+
+        /// <summary>Los desprendibles de los empleados en el periodo abierto, como getDesprendiblePagoEmpleado.</summary>
+        public DataSet getRangoDesprendibles(List<string> codigos)
+        {
+            return Desprendibles(codigos.ToArray(), PeriodoAbierto());
+        }
+
+        /// <summary>Los desprendibles del empleado (codigo) en los periodos desde y hasta (ids) y los que hay entre ellos.</summary>
+        public DataSet getDesprendiblesPeriodos(int desde, int hasta)
+        {
+            DataTable dt = Conexion.Consultar(
+                "select p.id from tbl_periodos p, tbl_periodos d, tbl_periodos h where d.id = @desde and h.id = @hasta and " +
+                "p.anio * 10000 + p.mes * 100 + p.periodo between least(d.anio * 10000 + d.mes * 100 + d.periodo, h.anio * 10000 + h.mes * 100 + h.periodo) " +
+                "and greatest(d.anio * 10000 + d.mes * 100 + d.periodo, h.anio * 10000 + h.mes * 100 + h.periodo)",
+                new NpgsqlParameter("desde", desde), new NpgsqlParameter("hasta", hasta));
+            return Desprendibles(new[] { codigo ?? "" }, dt.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["id"])).ToArray());
+        }
+
+        static int[] PeriodoAbierto()
+        {
+            DataTable dt = Conexion.Consultar("select id from tbl_periodos where not cerrado");
+            if (dt.Rows.Count > 1)
+                throw new InvalidOperationException("Hay varios periodos abiertos.");
+            return dt.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["id"])).ToArray();
+        }
+
+        /// <summary>
+        /// Una fila de "liquidacion" por empleado y periodo con movimientos (entidad, empleado, periodo, devengos,
+        /// deducidos y neto) y sus "movimientos" (concepto, cantidad, devengo o deducción), unidas por codigo y periodo_id.
+        /// </summary>
+        static DataSet Desprendibles(string[] codigos, int[] periodos)
+        {
+            Func<NpgsqlParameter[]> parametros = () => new NpgsqlParameter[] {
+                new NpgsqlParameter("codigos", codigos), new NpgsqlParameter("periodos", periodos) };
+            DataSet ds = new DataSet();
+            Conexion.Llenar(ds, "liquidacion",
+                "select (select nombre_entidad from tbl_parametro order by id limit 1) as entidad, (select nit from tbl_parametro order by id limit 1) as nit, " +
+                "p.codigo, trim(coalesce(p.nombre, '') || ' ' || coalesce(p.apellido, '')) as nombre, coalesce(c.nombre, '') as cargo, " +
+                "coalesce(p.sueldo, 0) as sueldo, coalesce(cc.nombre, '') as centro, e.id as periodo_id, e.anio, e.mes, e.periodo, " +
+                "coalesce(to_char(e.fecha_inicial, 'DD/MM/YYYY'), '') as fecha_inicial, coalesce(to_char(e.fecha_final, 'DD/MM/YYYY'), '') as fecha_final, " +
+                "sum(case when n.tipo_id = 2 then 0 else n.valor end) as devengos, sum(case when n.tipo_id = 2 then n.valor else 0 end) as deducidos, " +
+                "sum(case when n.tipo_id = 2 then -n.valor else n.valor end) as neto " +
+                "from tbl_nomina n join tbl_personal p on p.codigo = n.codigo join tbl_periodos e on e.id = n.periodo_id " +
+                "left join tbl_cargos c on c.id = p.cargo left join tbl_centros_costo cc on cc.id = p.centro " +
+                "where n.codigo = any(@codigos) and n.periodo_id = any(@periodos) " +
+                "group by p.codigo, c.nombre, cc.nombre, e.id order by e.anio, e.mes, e.periodo, 4",
+                parametros());
+            Conexion.Llenar(ds, "movimientos",
+                "select n.codigo, n.periodo_id, coalesce(nullif(c.alias, ''), c.nombre, '') as concepto, nullif(n.cantidad, 0) as cantidad, " +
+                "case when n.tipo_id = 2 then null else n.valor end as devengos, case when n.tipo_id = 2 then n.valor end as deducidos " +
+                "from tbl_nomina n left join tbl_conceptos c on c.id = n.concepto_id " +
+                "where n.codigo = any(@codigos) and n.periodo_id = any(@periodos) order by n.periodo_id, n.codigo, n.tipo_id, n.concepto_id, n.id",
+                parametros());
+            DataTable liquidacion = ds.Tables["liquidacion"], movimientos = ds.Tables["movimientos"];
+            liquidacion.Columns.Add("nombremes", typeof(string));
+            foreach (DataRow r in liquidacion.Rows)
+                r["nombremes"] = new Periodos().getNombreMes(Convert.ToInt32(r["mes"]));
+            ds.Relations.Add("liquidacion_movimientos", new[] { liquidacion.Columns["codigo"], liquidacion.Columns["periodo_id"] },
+                new[] { movimientos.Columns["codigo"], movimientos.Columns["periodo_id"] }, false);
+            return ds;
         }
     }
 }

@@ -66,6 +66,13 @@ namespace APPClass
         public int id { get; set; }
         public string nit { get; set; }
         public string nombre_entidad { get; set; }
+        /// <summary>Aportes del empleado a salud y pensión (fracción: 0.04 es 4 %).</summary>
+        public decimal porcentaje_salud { get; set; }
+        public decimal porcentaje_pension { get; set; }
+        /// <summary>Aportes del empleador a salud, pensión y riesgos laborales (fracción).</summary>
+        public decimal porcentaje_salud_empresa { get; set; }
+        public decimal porcentaje_pension_empresa { get; set; }
+        public decimal porcentaje_riesgos { get; set; }
     }
 
     public class tbl_periodos
@@ -95,6 +102,15 @@ namespace APPClass
 
     public class tbl_HorasExtras
     {
+        public tbl_HorasExtras() { }
+
+        // EF Core hands this constructor its lazy loader, so a row read from the database loads its
+        // employee when the grid first reads tbl_personal (the name and salary columns).
+        private tbl_HorasExtras(System.Action<object, string> lazyLoader) { LazyLoader = lazyLoader; }
+
+        private System.Action<object, string> LazyLoader { get; set; }
+        private tbl_personal _tbl_personal;
+
         public int id { get; set; }
         public int periodoID { get; set; }
         public string codigo { get; set; }
@@ -102,7 +118,11 @@ namespace APPClass
         public int? conceptoID { get; set; }
         public decimal? cantidad { get; set; }
         public decimal? valor { get; set; }
-        public virtual tbl_personal tbl_personal { get; set; }
+        public virtual tbl_personal tbl_personal
+        {
+            get { LazyLoader?.Invoke(this, nameof(tbl_personal)); return _tbl_personal; }
+            set { _tbl_personal = value; }
+        }
         public virtual tbl_periodos tbl_periodos { get; set; }
     }
 

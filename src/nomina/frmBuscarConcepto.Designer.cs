@@ -99,7 +99,6 @@ namespace Nomina
             this.gvConceptos.Name = "gvConceptos";
             this.gvConceptos.OptionsBehavior.Editable = false;
             this.gvConceptos.OptionsView.ShowGroupPanel = false;
-            this.gvConceptos.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gvConceptos_RowClick);
             // 
             // id
             // 

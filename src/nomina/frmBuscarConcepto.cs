@@ -28,34 +28,23 @@ namespace Nomina
 
         private void txtBuscar_EditValueChanged(object sender, EventArgs e)
         {
-            // Each character that the filter syntax treats as special is bracketed, and quotes are doubled.
+            // The stored name has underscores for spaces. Each character that the filter syntax treats
+            // as special is bracketed, and quotes are doubled.
             string texto = "";
-            foreach (char c in txtBuscar.Text.Trim())
+            foreach (char c in txtBuscar.Text.Trim().Replace(' ', '_'))
                 texto += "*%[]".IndexOf(c) >= 0 ? "[" + c + "]" : c == '\'' ? "''" : c.ToString();
 
             dvConceptos.RowFilter = texto == "" ? "" :
                 "nombre LIKE '%" + texto + "%' OR CONVERT(id, 'System.String') LIKE '" + texto + "%'";
         }
 
-        private void Seleccionar()
+        private void btnAceptar_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
             if (gvConceptos.FocusedRowHandle >= 0)
             {
                 IDConcepto = Convert.ToInt32(gvConceptos.GetFocusedRowCellValue("id"));
                 this.Close();
             }
-        }
-
-        private void btnAceptar_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
-        {
-            Seleccionar();
-        }
-
-        private void gvConceptos_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
-        {
-            // A double click on a row picks it, as Aceptar does.
-            if (e.Clicks == 2)
-                Seleccionar();
         }
 
         private void btnCerrar_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)

@@ -516,8 +516,11 @@ namespace Nomina
         /// </summary>
         private void rbNinguno_CheckedChanged(object sender, EventArgs e)
         {
-            rbCantidad.Checked = false;
-            rbValor.Checked = false;
+            if (rbNinguno.Checked)
+            {
+                rbCantidad.Checked = false;
+                rbValor.Checked = false;
+            }
         }
 
         private void rbValor_CheckedChanged(object sender, EventArgs e)

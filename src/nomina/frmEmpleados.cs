@@ -206,16 +206,8 @@ namespace Nomina
                     rptdesprendible.CreateDocument();
                     MemoryStream ms = new MemoryStream();
                     rptdesprendible.ExportToPdf(ms);
-                    // The stream is rewound before copying, and rewound again after the copy, so
-                    // the attachment is read from its first byte.
+                    // The stream is rewound so the attachment is read from its first byte.
                     ms.Position = 0;
-                    using (var fileStream = new FileStream(@"e:\basura\desprendible.pdf", FileMode.Create, FileAccess.Write))
-                    {
-                        byte[] bytes = new byte[ms.Length];
-                        ms.Read(bytes, 0, (int)ms.Length);
-                        fileStream.Write(bytes, 0, bytes.Length);
-                        ms.Position = 0;
-                    }
                     DesprendibleDigital eEnvio = new DesprendibleDigital();
                     eEnvio.Email = eEmpleado.email;
                     eEnvio.Asunto = "Despredible de pago " + ePeriodos.getNombreMes(ePeriodos.iMes) + " de " + ePeriodos.iAnio;

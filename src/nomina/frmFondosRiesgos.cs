@@ -47,6 +47,8 @@ namespace Nomina
             if (e.RowHandle < 0)
             {
                 fondos.InsertarFonfo();
+                // Reloading gives the new row its stored id, so editing it next does not fail on an empty id.
+                gridFondos.DataSource = fondos.getFondos();
             }
             else
             {

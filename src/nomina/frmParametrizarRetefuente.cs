@@ -85,6 +85,8 @@ namespace Nomina
                 object vigencia = gvDeclaraciones.GetFocusedRowCellValue("vigencia");
                 object valor = gvDeclaraciones.GetFocusedRowCellValue("valor");
                 r.AgregarDeclaracion(codigo, vigencia, valor);
+                // Reloaded so the new row gets its stored id, which later edits and deletes use.
+                gridDeclaraciones.DataSource = r.getParametrosEmpleado(codigo).Tables["DeclaracionesAnteriores"];
             }
         }
 
@@ -97,6 +99,8 @@ namespace Nomina
                 {
                     object id = gvDeclaraciones.GetFocusedRowCellValue("id");
                     r.EliminarDeclaracion(id);
+                    // Reloaded so the deleted row leaves the list.
+                    gridDeclaraciones.DataSource = r.getParametrosEmpleado(codigo).Tables["DeclaracionesAnteriores"];
                 }
         }
     }

@@ -174,7 +174,11 @@ namespace Nomina.Tests
                 DataGridView declaraciones = Grilla(r, "gridDeclaraciones");
                 Escribir(declaraciones, 0, 0, "2023");
                 Escribir(declaraciones, 1, 0, "45000000");
-                ((Button)Control<Control>(r, "gridDeclaraciones").Controls.Find("EndEdit", true).Single()).PerformClick();
+                Button terminar = (Button)Control<Control>(r, "gridDeclaraciones").Controls.Find("EndEdit", true).Single();
+                terminar.PerformClick();
+                // The added declaration is listed under the new-item row and can be corrected at once.
+                Escribir(declaraciones, 1, 1, "46000000");
+                terminar.PerformClick();
                 r.Close();
             });
             using (frmNuevoEmpleado f = new frmNuevoEmpleado(e))
@@ -190,7 +194,7 @@ namespace Nomina.Tests
             DataTable dec = new Retefuente().getParametrosEmpleado("1020").Tables["DeclaracionesAnteriores"];
             Assert.Single(dec.Rows);
             Assert.Equal(2023, dec.Rows[0]["vigencia"]);
-            Assert.Equal(45000000m, dec.Rows[0]["valor"]);
+            Assert.Equal(46000000m, dec.Rows[0]["valor"]);
         }
 
         [Fact]

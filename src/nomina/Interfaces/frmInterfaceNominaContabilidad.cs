@@ -59,9 +59,9 @@ namespace Nomina.Interfaces
                     // payment date, copied by deFechaEgreso_EditValueChanged.
                     Interface.dFechaEgresoTerceros = Convert.ToDateTime(deFechaSalud.EditValue);
 
-                    Interface.IntegrarContabilidad(liquidarCentros.Centros);
-                    
                     Interface.PagosTerceros = chPagoTerceros.Checked;    
+
+                    Interface.IntegrarContabilidad(liquidarCentros.Centros);
                     
                     MessageBox.Show("Proceso Finalizado");
                     

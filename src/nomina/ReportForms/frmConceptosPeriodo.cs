@@ -1,6 +1,7 @@
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Nomina.Reportes;
+using Nomina.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Nomina.Reportes;
+using Nomina.Interfaces;
 
 namespace Nomina.ReportForms
 {

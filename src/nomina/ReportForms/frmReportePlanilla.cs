@@ -37,6 +37,10 @@ namespace Nomina.ReportForms
 
         private void btnGenerar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            // The file's place is asked first; nothing starts if the dialog is cancelled.
+            System.Windows.Forms.SaveFileDialog sf = new System.Windows.Forms.SaveFileDialog { Filter = "Planilla de aportes|*.txt", FileName = "planilla.txt" };
+            if (sf.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
+            sPath = sf.FileName;
             // Generate and Close stay disabled while the worker runs; only Stop is enabled.
             HabilitarControles(true);
 

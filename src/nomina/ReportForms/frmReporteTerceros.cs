@@ -4,6 +4,7 @@ using System.Linq;
 using System.Dynamic;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
+using Nomina.Interfaces;
 
 namespace Nomina.ReportForms
 {

@@ -66,6 +66,8 @@ namespace DevExpress.XtraPrinting
         public PageView(Page page)
         {
             this.page = page;
+            // The page's texts, so a test can read what a preview shows.
+            Text = page.Text;
             DoubleBuffered = true;
             BackColor = Color.White;
             Size = new Size((int)(page.Width * Zoom * 96f / page.Dpi), (int)(page.Height * Zoom * 96f / page.Dpi));

@@ -35,7 +35,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int? focusOverride;
         private int fallbackIndex = -1;
         private int lastFocused = GridControl.InvalidRowHandle;
-        private int syncing;                // > 0 while the stand-in itself changes the DataGridView
+        internal int syncing;               // > 0 while the stand-in itself changes the DataGridView
         private bool leaving, rebound, appending;
         private string columnSignature;
 
