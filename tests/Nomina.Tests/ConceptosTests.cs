@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Npgsql;
 using Xunit;
+using static Nomina.Tests.Pantalla;
 
 namespace Nomina.Tests
 {
@@ -27,28 +28,6 @@ namespace Nomina.Tests
             Usuarios u = new Usuarios();
             Assert.True(u.Autenticar(usuario, clave));
             return u;
-        }
-
-        static T Campo<T>(object o, string nombre)
-        {
-            return (T)o.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        /// <summary>Pulsa el botón (o el enlace de la barra de navegación) que se llama <paramref name="nombre"/>.</summary>
-        static void Clic(Control raiz, string nombre)
-        {
-            Button b = Todos(raiz).OfType<Button>().First(c => c.Name == nombre);
-            b.PerformClick();
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> Todos(Control raiz)
-        {
-            foreach (Control c in raiz.Controls)
-            {
-                yield return c;
-                foreach (Control h in Todos(c))
-                    yield return h;
-            }
         }
 
         /// <summary>Hace clic (o doble clic) en la fila de la grilla como lo haría el ratón.</summary>

@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Nomina.Interfaces;
 using Npgsql;
 using Xunit;
+using static Nomina.Tests.Pantalla;
 
 namespace Nomina.Tests
 {
@@ -55,11 +56,6 @@ namespace Nomina.Tests
             Movimiento("7003", sueldo, 1, 500000);
         }
 
-        static int Id(string sql)
-        {
-            return Convert.ToInt32(Conexion.Escalar(sql));
-        }
-
         void Movimiento(string codigo, int concepto, int tipo, long valor)
         {
             Conexion.Ejecutar("insert into tbl_nomina (codigo, periodo_id, concepto_id, tipo_id, valor) values (@c, @p, @k, @t, @v)",
@@ -92,16 +88,6 @@ namespace Nomina.Tests
         {
             Assert.Equal(0L, Conexion.Escalar("select count(*) from (select comprobante_id from tbl_comprobantes_detalle " +
                 "group by comprobante_id having sum(debito) <> sum(credito)) x"));
-        }
-
-        static T Campo<T>(object o, string nombre)
-        {
-            return (T)o.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        static void Clic(Control raiz, string nombre)
-        {
-            raiz.Controls.Find(nombre, true).OfType<Button>().First().PerformClick();
         }
 
         /// <summary>Marca en la grilla las filas cuyo <paramref name="campo"/> está en <paramref name="valores"/>.</summary>

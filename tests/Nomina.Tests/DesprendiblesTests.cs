@@ -8,6 +8,7 @@ using APPClass;
 using Nomina.ReportForms;
 using Npgsql;
 using Xunit;
+using static Nomina.Tests.Pantalla;
 
 namespace Nomina.Tests
 {
@@ -29,23 +30,18 @@ namespace Nomina.Tests
             Conexion.Ejecutar("delete from tbl_personal where codigo = any(@c)", new NpgsqlParameter("c", Codigos));
             Conexion.Ejecutar("delete from tbl_conceptos where nombre like 'DESP %'");
             Conexion.Ejecutar("update tbl_periodos set cerrado = true");
-            periodo = Entero("insert into tbl_periodos (anio, mes, periodo, cerrado, fecha_inicial, fecha_final) " +
+            periodo = Id("insert into tbl_periodos (anio, mes, periodo, cerrado, fecha_inicial, fecha_final) " +
                 "values (2031, 4, 1, false, '2031-04-01', '2031-04-30') returning id");
             Conexion.Ejecutar("insert into tbl_personal (codigo, nombre, apellido, email, sueldo, activo) values " +
                 "('3010', 'ANA', 'TORRES', 'ana@example.com', 2000000, true), ('3020', 'LUIS', 'MORA', '', 1200000, true), " +
                 "('3030', 'EVA', 'PAZ', 'eva@example.com', 1500000, true)");
-            salario = Entero("insert into tbl_conceptos (nombre, alias, tipo_concepto) values ('DESP SALARIO', 'DESP SALARIO', 1) returning id");
-            salud = Entero("insert into tbl_conceptos (nombre, alias, tipo_concepto) values ('DESP SALUD', 'DESP SALUD', 2) returning id");
+            salario = Id("insert into tbl_conceptos (nombre, alias, tipo_concepto) values ('DESP SALARIO', 'DESP SALARIO', 1) returning id");
+            salud = Id("insert into tbl_conceptos (nombre, alias, tipo_concepto) values ('DESP SALUD', 'DESP SALUD', 2) returning id");
             Movimiento("3010", periodo, salario, 30, 1, 2000000);
             Movimiento("3010", periodo, salud, 0, 2, 80000);
             Movimiento("3020", periodo, salario, 15, 1, 600000);
             Movimiento("3020", periodo, salud, 0, 2, 24000);
             File.Delete(Path.Combine(ArchivosReportes.Carpeta, "desprendible.repx"));
-        }
-
-        static int Entero(string sql)
-        {
-            return Convert.ToInt32(Conexion.Escalar(sql));
         }
 
         static void Movimiento(string codigo, int periodo, int concepto, double cantidad, int tipo, long valor)
@@ -178,7 +174,7 @@ namespace Nomina.Tests
         [Fact]
         public void ConVariosPeriodosAbiertosElDesprendibleNoSabeCualEsElActual()
         {
-            Entero("insert into tbl_periodos (anio, mes, periodo, cerrado) values (2031, 5, 1, false) returning id");
+            Id("insert into tbl_periodos (anio, mes, periodo, cerrado) values (2031, 5, 1, false) returning id");
             Empleado e = new Empleado("3010");
 
             Assert.Throws<InvalidOperationException>(() => e.getDesprendiblePagoEmpleado);
@@ -202,8 +198,8 @@ namespace Nomina.Tests
         [Fact]
         public void DesprendiblesDelEmpleadoEnUnRangoDePeriodos()
         {
-            int marzo = Entero("insert into tbl_periodos (anio, mes, periodo, cerrado) values (2031, 3, 1, true) returning id");
-            int febrero = Entero("insert into tbl_periodos (anio, mes, periodo, cerrado) values (2031, 2, 1, true) returning id");
+            int marzo = Id("insert into tbl_periodos (anio, mes, periodo, cerrado) values (2031, 3, 1, true) returning id");
+            int febrero = Id("insert into tbl_periodos (anio, mes, periodo, cerrado) values (2031, 2, 1, true) returning id");
             Movimiento("3010", marzo, salario, 30, 1, 1900000);
             Movimiento("3010", febrero, salario, 30, 1, 1800000);
             string texto = null;

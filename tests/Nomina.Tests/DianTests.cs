@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Columns;
 using Nomina.DIAN;
 using Npgsql;
 using Xunit;
+using static Nomina.Tests.Pantalla;
 
 namespace Nomina.Tests
 {
@@ -109,16 +110,6 @@ namespace Nomina.Tests
             ["2200"] = Casillas((37, 24000000), (41, 2000000), (46, 2240000), (48, 28240000), (49, 960000), (50, 960000), (53, 300000)),
             ["2201"] = Casillas((37, 36000000), (48, 36000000))
         };
-
-        static IEnumerable<Control> Todos(Control c)
-        {
-            foreach (Control k in c.Controls)
-            {
-                yield return k;
-                foreach (Control x in Todos(k))
-                    yield return x;
-            }
-        }
 
         static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
         {

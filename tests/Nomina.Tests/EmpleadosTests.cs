@@ -8,6 +8,7 @@ using AForge.Controls;
 using APPClass;
 using Npgsql;
 using Xunit;
+using static Nomina.Tests.Pantalla;
 
 namespace Nomina.Tests
 {
@@ -21,11 +22,6 @@ namespace Nomina.Tests
             Conexion.Ejecutar("delete from tbl_personal where codigo = any(@c)", new NpgsqlParameter("c", Codigos));
             Conexion.Ejecutar("delete from tbl_centros_costo where nombre = 'ADMINISTRATIVO EMPLEADOS'");
             Conexion.Ejecutar("delete from tbl_cesantias where nombre = 'PROTECCION CESANTIAS'");
-        }
-
-        static int Insertar(string sql)
-        {
-            return Convert.ToInt32(Conexion.Escalar(sql));
         }
 
         static T Control<T>(Form f, string nombre) where T : Control
@@ -101,8 +97,8 @@ namespace Nomina.Tests
         [Fact]
         public void EmpleadoCreadoSeEditaYAlInactivarloPasaALaListaDeInactivos()
         {
-            int centro = Insertar("insert into tbl_centros_costo (nombre) values ('ADMINISTRATIVO EMPLEADOS') returning id");
-            int fondo = Insertar("insert into tbl_cesantias (nit, nombre) values ('800100', 'PROTECCION CESANTIAS') returning id");
+            int centro = Id("insert into tbl_centros_costo (nombre) values ('ADMINISTRATIVO EMPLEADOS') returning id");
+            int fondo = Id("insert into tbl_cesantias (nit, nombre) values ('800100', 'PROTECCION CESANTIAS') returning id");
 
             using (frmNuevoEmpleado f = new frmNuevoEmpleado())
             {

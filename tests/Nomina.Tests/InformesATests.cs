@@ -16,6 +16,7 @@ using Nomina.Interfaces;
 using Nomina.ReportForms;
 using Npgsql;
 using Xunit;
+using static Nomina.Tests.Pantalla;
 
 namespace Nomina.Tests
 {
@@ -54,41 +55,11 @@ namespace Nomina.Tests
             Movimiento("8103", enero, sueldo, 1, 30, 500000); Movimiento("8103", enero, salud, 2, 0, 20000);
         }
 
-        static int Id(string sql)
-        {
-            return Convert.ToInt32(Conexion.Escalar(sql));
-        }
-
         static void Movimiento(string codigo, int periodo, int concepto, int tipo, double cantidad, long valor)
         {
             Conexion.Ejecutar("insert into tbl_nomina (codigo, periodo_id, concepto_id, tipo_id, cantidad, valor) values (@c, @p, @k, @t, @q, @v)",
                 new NpgsqlParameter("c", codigo), new NpgsqlParameter("p", periodo), new NpgsqlParameter("k", concepto),
                 new NpgsqlParameter("t", tipo), new NpgsqlParameter("q", cantidad), new NpgsqlParameter("v", valor));
-        }
-
-        static string N(long valor)
-        {
-            return string.Format("{0:n0}", valor);
-        }
-
-        static T Campo<T>(object o, string nombre)
-        {
-            return (T)o.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        static IEnumerable<Control> Todos(Control c)
-        {
-            foreach (Control k in c.Controls)
-            {
-                yield return k;
-                foreach (Control x in Todos(k))
-                    yield return x;
-            }
-        }
-
-        static void Clic(Control raiz, string nombre)
-        {
-            raiz.Controls.Find(nombre, true).OfType<Button>().First().PerformClick();
         }
 
         /// <summary>Marca en la grilla del formulario las filas cuyo <paramref name="campo"/> está en <paramref name="valores"/>.</summary>

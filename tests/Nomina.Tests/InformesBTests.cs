@@ -15,6 +15,7 @@ using DevExpress.XtraPrinting;
 using Nomina.ReportForms;
 using Npgsql;
 using Xunit;
+using static Nomina.Tests.Pantalla;
 
 namespace Nomina.Tests
 {
@@ -70,11 +71,6 @@ namespace Nomina.Tests
             Movimiento("4720", marzo, pension, 2, 0, 26494, false);
         }
 
-        static int Id(string sql)
-        {
-            return Convert.ToInt32(Conexion.Escalar(sql));
-        }
-
         static void Empleado(string codigo, string nombre, string apellido, long sueldo, int centro, int pension)
         {
             Conexion.Ejecutar("insert into tbl_personal (codigo, nombre, apellido, sueldo, centro, pension, activo) values (@c, @n, @a, @s, @centro, @p, true)",
@@ -87,31 +83,6 @@ namespace Nomina.Tests
             Conexion.Ejecutar("insert into tbl_nomina (codigo, periodo_id, concepto_id, tipo_id, cantidad, valor, factor_salarial) values (@c, @p, @k, @t, @q, @v, @f)",
                 new NpgsqlParameter("c", codigo), new NpgsqlParameter("p", periodo), new NpgsqlParameter("k", concepto),
                 new NpgsqlParameter("t", tipo), new NpgsqlParameter("q", cantidad), new NpgsqlParameter("v", valor), new NpgsqlParameter("f", factor));
-        }
-
-        static string N(long valor)
-        {
-            return string.Format("{0:n0}", valor);
-        }
-
-        static T Campo<T>(object o, string nombre)
-        {
-            return (T)o.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        static IEnumerable<Control> Todos(Control c)
-        {
-            foreach (Control k in c.Controls)
-            {
-                yield return k;
-                foreach (Control x in Todos(k))
-                    yield return x;
-            }
-        }
-
-        static void Clic(Control raiz, string nombre)
-        {
-            raiz.Controls.Find(nombre, true).OfType<Button>().First().PerformClick();
         }
 
         static DataGridView Grilla(object f, string grilla)

@@ -11,6 +11,7 @@ using DevExpress.XtraVerticalGrid;
 using Nomina.Interfaces;
 using Npgsql;
 using Xunit;
+using static Nomina.Tests.Pantalla;
 
 namespace Nomina.Tests
 {
@@ -53,16 +54,6 @@ namespace Nomina.Tests
             int anterior = Id("insert into tbl_periodos (anio, mes, periodo, cerrado, fecha_inicial, fecha_final) values (2002, 2, 1, true, '2002-02-01', '2002-02-28') returning id");
             Conexion.Ejecutar("insert into tbl_nomina (codigo, periodo_id, concepto_id, cantidad, tipo_id, valor) values ('8001', @p, @c, 6, 1, 600000)",
                 new NpgsqlParameter("p", anterior), new NpgsqlParameter("c", disfrutadas));
-        }
-
-        static int Id(string sql)
-        {
-            return Convert.ToInt32(Conexion.Escalar(sql));
-        }
-
-        static T Campo<T>(object o, string nombre)
-        {
-            return (T)o.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
