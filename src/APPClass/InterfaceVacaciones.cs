@@ -59,7 +59,7 @@ namespace APPClass
         /// </summary>
         public void IntegrarVacaciones(string centros, int consecutivoCausacion, int consecutivoEgreso)
         {
-            int[] idCentros = (centros ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => int.Parse(s.Trim())).ToArray();
+            int[] idCentros = Novedades.Ids(centros);
             if (idCentros.Length == 0)
                 return;
             string cuentaBanco = Conexion.Escalar("select cuenta_banco from tbl_parametro order by id limit 1") as string ?? "";

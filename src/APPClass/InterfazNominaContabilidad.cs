@@ -71,8 +71,8 @@ namespace APPClass
         /// </summary>
         public void IntegrarContabilidad(string centros)
         {
-            int[] periodos = Lista(PeriodosInterface);
-            int[] idCentros = Lista(centros);
+            int[] periodos = Novedades.Ids(PeriodosInterface);
+            int[] idCentros = Novedades.Ids(centros);
             if (periodos.Length == 0 || idCentros.Length == 0)
                 return;
 
@@ -170,12 +170,6 @@ namespace APPClass
                     Escribir(Egreso, dFechaEgreso, "PAGO " + detalle, ConBanco(pagoEmpleados.Concat(pagoTerceros).ToList(), cuentaBanco));
                 }
             }
-        }
-
-        /// <summary>"4,7" da { 4, 7 }; los elementos vacíos se omiten.</summary>
-        static int[] Lista(string ids)
-        {
-            return (ids ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => int.Parse(s.Trim())).ToArray();
         }
 
         static string Texto(object valor)

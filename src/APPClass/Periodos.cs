@@ -102,8 +102,7 @@ namespace APPClass
         /// </summary>
         public int DiasTrabajadosPeriodos(string periodos, string codigo)
         {
-            int[] ids = (periodos ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
-                .Select(s => int.Parse(s.Trim().Trim('\''))).ToArray();
+            int[] ids = Novedades.Ids(periodos);
             DataTable dt = Conexion.Consultar(
                 "select p.fecha_inicial, p.fecha_final, e.fechaing from tbl_periodos p left join tbl_personal e on e.codigo = @codigo " +
                 "where p.id = any(@ids)",

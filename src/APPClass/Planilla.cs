@@ -72,7 +72,7 @@ namespace APPClass
         /// </summary>
         public void GenerarArchivo(string path, List<string> idPeriodos, BackgroundWorker bw)
         {
-            int[] ids = periodos.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => int.Parse(s.Trim().Trim('\''))).ToArray();
+            int[] ids = Novedades.Ids(periodos);
             DataTable parafiscales;
             DataTable a = salud.Aportes(ids, null, devengados, deducidos, out parafiscales);
             DataRow t = salud.Tarifas();
