@@ -56,16 +56,6 @@ namespace Nomina.Tests
             return valor.ToString("n0");
         }
 
-        static T Control<T>(Form f, string nombre) where T : Control
-        {
-            return (T)f.Controls.Find(nombre, true).Single();
-        }
-
-        static void Clic(Form f, string nombre)
-        {
-            Control<Button>(f, nombre).PerformClick();
-        }
-
         /// <summary>La lista de empleados abierta, con multiselección si se pide y esas filas seleccionadas.</summary>
         static frmEmpleados Empleados(bool multiple, params string[] seleccion)
         {

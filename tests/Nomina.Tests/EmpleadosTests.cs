@@ -24,16 +24,6 @@ namespace Nomina.Tests
             Conexion.Ejecutar("delete from tbl_cesantias where nombre = 'PROTECCION CESANTIAS'");
         }
 
-        static T Control<T>(Form f, string nombre) where T : Control
-        {
-            return (T)f.Controls.Find(nombre, true).Single();
-        }
-
-        static void Clic(Form f, string nombre)
-        {
-            Control<Button>(f, nombre).PerformClick();
-        }
-
         static void Elegir(ComboBox lista, string texto)
         {
             lista.SelectedIndex = lista.FindStringExact(texto);

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using APPClass;
 using Npgsql;
 using Xunit;
+using static Nomina.Tests.Pantalla;
 
 namespace Nomina.Tests
 {
@@ -49,11 +50,6 @@ namespace Nomina.Tests
         {
             return Entero("insert into tbl_conceptos (nombre, alias, tipo_concepto, es_valor" + (marca == "" ? "" : ", " + marca) + ") " +
                 "values (@n, @n, 1, true" + (marca == "" ? "" : ", true") + ") returning id", new NpgsqlParameter("n", nombre));
-        }
-
-        static T Control<T>(Form f, string nombre) where T : Control
-        {
-            return (T)f.Controls.Find(nombre, true).Single();
         }
 
         /// <summary>Abre la pantalla y elige, como el usuario, la empleada 3010 y el retiro del 20/09/2040.</summary>

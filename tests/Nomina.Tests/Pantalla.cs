@@ -38,6 +38,12 @@ namespace Nomina.Tests
             }
         }
 
+        /// <summary>El control <paramref name="nombre"/> del formulario, a cualquier profundidad.</summary>
+        public static T Control<T>(Form f, string nombre) where T : Control
+        {
+            return (T)f.Controls.Find(nombre, true).Single();
+        }
+
         /// <summary>Pulsa el botón (o el enlace de la barra de navegación) que se llama <paramref name="nombre"/>.</summary>
         public static void Clic(Control raiz, string nombre)
         {
