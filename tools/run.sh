@@ -10,7 +10,7 @@ raiz=$(pwd)
 bash tools/db.sh status || trap 'bash "$raiz/tools/db.sh" stop' EXIT
 bash tools/db.sh start || exit 1
 
-export MONO_IOMAP=all
+export MONO_IOMAP=all LC_ALL=es_CO.UTF-8
 cd src/nomina/bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then
     mono Nomina.exe

@@ -24,7 +24,7 @@ for i in $(seq 50); do (echo >/dev/tcp/127.0.0.1/$puerto) 2>/dev/null && break; 
 bash tools/db.sh status || pg_propio=1
 bash tools/db.sh start && bash tools/db.sh create nomina_pruebas || exit 1
 
-export MONO_IOMAP=all
+export MONO_IOMAP=all LC_ALL=es_CO.UTF-8
 log=$(mktemp)
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 timeout 3000 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/Nomina.Tests/bin/Debug/net48/Nomina.Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$log"

@@ -133,22 +133,10 @@ namespace Nomina.Tests
             Assert.False(c.ConvertToBoolean(DBNull.Value));
             Assert.False(c.ConvertToBoolean(null));
             Assert.False(c.ConvertToBoolean("x"));
+            // Con coma decimal (es-CO, la cultura de las pruebas) lee el texto de la celda y también el escrito con punto.
             Assert.Equal(0.035f, c.ConvertToFloat(0.035m.ToString()));
             Assert.Equal(0.035f, c.ConvertToFloat("0.035"));
             Assert.Equal(0f, c.ConvertToFloat(""));
-
-            // Con coma decimal (es-CO) lee el texto de la celda y también el escrito con punto.
-            System.Globalization.CultureInfo antes = System.Threading.Thread.CurrentThread.CurrentCulture;
-            try
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-CO");
-                Assert.Equal(0.035f, c.ConvertToFloat(0.035m.ToString()));
-                Assert.Equal(0.035f, c.ConvertToFloat("0.035"));
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = antes;
-            }
         }
     }
 }

@@ -192,43 +192,38 @@ namespace Nomina.Tests
                 Conexion.Ejecutar("insert into tbl_nomina (codigo, periodo_id, concepto_id, cantidad, tipo_id, valor) values (@c, @p, @k, 1, 1, @v)",
                     new NpgsqlParameter("c", m[0]), new NpgsqlParameter("p", periodo), new NpgsqlParameter("k", m[1]), new NpgsqlParameter("v", (long)(int)m[2]));
 
-            // La pantalla escribe y lee las fechas como dd/MM/yyyy (la cultura es-CO del programa).
-            System.Globalization.CultureInfo antes = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-CO");
-            try
+            // La pantalla escribe y lee las fechas como dd/MM/yyyy: las pruebas corren con la cultura es-CO (tools/test.sh).
+            using (frmInterfaceVacaciones f = new frmInterfaceVacaciones())
             {
-                using (frmInterfaceVacaciones f = new frmInterfaceVacaciones())
+                f.Show();
+                Assert.Equal("000001", Campo<TextEdit>(f, "txtConsecutivoCA").Text);
+                Campo<SearchLookUpEdit>(f, "sePeriodos").EditValue = periodo;
+                Assert.Equal("31/01/2002", Campo<DateEdit>(f, "deFechaCA").Text);
+                Assert.Equal("31/01/2002", Campo<DateEdit>(f, "deFechaEgreso").Text);
+                Campo<TextEdit>(f, "txtConsecutivoCA").Text = "000007";
+                Timer t = new Timer { Interval = 50 };
+                t.Tick += (s, e) =>
                 {
-                    f.Show();
-                    Assert.Equal("000001", Campo<TextEdit>(f, "txtConsecutivoCA").Text);
-                    Campo<SearchLookUpEdit>(f, "sePeriodos").EditValue = periodo;
-                    Assert.Equal("31/01/2002", Campo<DateEdit>(f, "deFechaEgreso").Text);
-                    Campo<TextEdit>(f, "txtConsecutivoCA").Text = "000007";
-                    Timer t = new Timer { Interval = 50 };
-                    t.Tick += (s, e) =>
+                    frmLiquidarCentros d = Application.OpenForms.OfType<frmLiquidarCentros>().FirstOrDefault(x => x.Visible);
+                    if (d != null)
                     {
-                        frmLiquidarCentros d = Application.OpenForms.OfType<frmLiquidarCentros>().FirstOrDefault(x => x.Visible);
-                        if (d != null)
-                        {
-                            DataGridView dgv = Campo<GridControl>(d, "gridCentros").Controls.OfType<DataGridView>().First();
-                            GridView vista = Campo<GridView>(d, "gvCentros");
-                            dgv.ClearSelection();
-                            for (int i = 0; i < dgv.Rows.Count; i++)
-                                dgv.Rows[i].Selected = Centros.Take(2).Contains(vista.GetRowCellValue(i, "nombre")?.ToString());
-                            d.Controls.Find("btnAceptar", true).OfType<Button>().First().PerformClick();
-                        }
-                        Form msg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name.Contains("MessageBox"));
-                        if (msg != null)
-                            msg.DialogResult = DialogResult.OK;
-                    };
-                    t.Start();
-                    try { f.Controls.Find("btnEjecutar", true).OfType<Button>().First().PerformClick(); }
-                    finally { t.Stop(); }
-                    Assert.Equal("000008", Campo<TextEdit>(f, "txtConsecutivoCA").Text);
-                    Assert.Equal("000002", Campo<TextEdit>(f, "txtConsecutivoEgreso").Text);
-                }
+                        DataGridView dgv = Campo<GridControl>(d, "gridCentros").Controls.OfType<DataGridView>().First();
+                        GridView vista = Campo<GridView>(d, "gvCentros");
+                        dgv.ClearSelection();
+                        for (int i = 0; i < dgv.Rows.Count; i++)
+                            dgv.Rows[i].Selected = Centros.Take(2).Contains(vista.GetRowCellValue(i, "nombre")?.ToString());
+                        d.Controls.Find("btnAceptar", true).OfType<Button>().First().PerformClick();
+                    }
+                    Form msg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name.Contains("MessageBox"));
+                    if (msg != null)
+                        msg.DialogResult = DialogResult.OK;
+                };
+                t.Start();
+                try { f.Controls.Find("btnEjecutar", true).OfType<Button>().First().PerformClick(); }
+                finally { t.Stop(); }
+                Assert.Equal("000008", Campo<TextEdit>(f, "txtConsecutivoCA").Text);
+                Assert.Equal("000002", Campo<TextEdit>(f, "txtConsecutivoEgreso").Text);
             }
-            finally { System.Threading.Thread.CurrentThread.CurrentCulture = antes; }
 
             // El gasto por concepto y centro, el pasivo de cada empleado; 8003 (ventas) y el sueldo no entran.
             Assert.Equal(new[] { "252505 01 8001 0 1500000", "252510 02 8002 0 400000", "510539 01 - 1500000 0", "510540 02 - 400000 0" },
