@@ -219,13 +219,17 @@ namespace Nomina.Tests
             if (Directory.Exists(carpeta))
                 Directory.Delete(carpeta, true);
 
-            using (frmEmpleados f = Empleados(true, "3010", "3020"))
+            // EVA no tiene movimientos: su desprendible es un PDF de una página en blanco, como la vista previa.
+            using (frmEmpleados f = Empleados(true, "3010", "3020", "3030"))
                 Clic(f, "btnEmail");
 
-            string[] mensajes = Directory.GetFiles(carpeta, "*.eml");
-            Assert.Single(mensajes);
-            string eml = File.ReadAllText(mensajes[0]);
-            Assert.Contains("ana@example.com", eml);
+            string[] mensajes = Directory.GetFiles(carpeta, "*.eml").Select(File.ReadAllText).ToArray();
+            Assert.Equal(2, mensajes.Length);
+            string vacio = mensajes.Single(m => m.Contains("eva@example.com"));
+            string base64 = vacio.Substring(vacio.IndexOf("\r\n\r\n", vacio.IndexOf("desprendible_" + periodo + ".pdf")) + 4);
+            base64 = base64.Substring(0, base64.IndexOf("--")).Replace("\r\n", "");
+            Assert.Equal(1, new iTextSharp.text.pdf.PdfReader(Convert.FromBase64String(base64)).NumberOfPages);
+            string eml = mensajes.Single(m => m.Contains("ana@example.com"));
             Assert.Contains("Despredible de pago ABRIL de 2031", eml);
             Assert.Contains("application/pdf", eml);
             Assert.Contains("desprendible_" + periodo + ".pdf", eml);

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -71,6 +72,32 @@ namespace Nomina.Tests
             typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgv, new object[] { new KeyEventArgs(tecla) });
         }
 
+        /// <summary>Un clic del ratón en la celda del nombre de la fila.</summary>
+        static void Raton(DataGridView dgv, int fila)
+        {
+            Rectangle celda = dgv.GetCellDisplayRectangle(Columna(dgv, "nombre"), fila, false);
+            MouseEventArgs clic = new MouseEventArgs(MouseButtons.Left, 1, celda.X + 5, celda.Y + 5, 0);
+            foreach (string evento in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(evento, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgv, new object[] { clic });
+        }
+
+        /// <summary>
+        /// La tecla como la manda el teclado a la ventana que tiene el foco, si alguna lo tiene: primero el
+        /// preproceso del bucle de mensajes (ProcessCmdKey, ProcessDialogKey), luego la ventana misma.
+        /// </summary>
+        static void Teclado(Keys tecla)
+        {
+            Type xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            BindingFlags estatico = BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+            IntPtr foco = (IntPtr)xplat.GetMethod("GetFocus", estatico).Invoke(null, null);
+            Message m = Message.Create(foco, 0x100, (IntPtr)tecla, IntPtr.Zero);
+            Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            if (foco != IntPtr.Zero && Control.FromHandle(foco).PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+                xplat.GetMethod("PostMessage", estatico, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                    .Invoke(null, new object[] { foco, Enum.ToObject(msg, 0x100), (IntPtr)tecla, IntPtr.Zero });
+            Application.DoEvents();
+        }
+
         /// <summary>Contesta con <paramref name="respuesta"/> el primer cuadro de mensaje que se abra; devuelve su título.</summary>
         static Func<string> Responder(DialogResult respuesta)
         {
@@ -127,6 +154,40 @@ namespace Nomina.Tests
                 Assert.Equal("CUIDADO", pregunta());
                 Assert.Equal(0L, Conexion.Escalar("select count(*) from tbl_cesantias where nit = '990101'"));
                 Assert.Equal(-1, Fila(dgv, "nit", "990101"));
+            }
+        }
+
+        /// <summary>
+        /// El teclado llega a lo que tiene el foco: tras un mensaje contestado, un clic en otra fila devuelve el foco a
+        /// la grilla y Supr llega a la vista. Esc con el editor abierto solo cancela la edición; sin editor cierra.
+        /// </summary>
+        [Fact]
+        public void GrillaTomaElTecladoTrasUnMensajeYEscEnElEditorSoloCancela()
+        {
+            Conexion.Ejecutar("insert into tbl_cesantias (nit, nombre) values ('990106', 'FONDO PRUEBA A'), ('990107', 'FONDO PRUEBA B')");
+            using (frmCesantias f = new frmCesantias())
+            {
+                f.Show();
+                DataGridView dgv = Grilla(f, "gridCesantias");
+                Func<string> pregunta = Responder(DialogResult.No);
+                Tecla(dgv, Fila(dgv, "nit", "990106"), Keys.Delete);
+                Assert.Equal("CUIDADO", pregunta());
+
+                Raton(dgv, Fila(dgv, "nit", "990107"));
+                pregunta = Responder(DialogResult.Yes);
+                Teclado(Keys.Delete);
+                Assert.Equal("CUIDADO", pregunta());
+                Assert.Equal(0L, Conexion.Escalar("select count(*) from tbl_cesantias where nit = '990107'"));
+
+                Raton(dgv, Fila(dgv, "nit", "990106"));
+                Teclado(Keys.F2);
+                dgv.EditingControl.Text = "OTRO NOMBRE";
+                Teclado(Keys.Escape);
+                Assert.False(f.IsDisposed);
+                Assert.False(dgv.IsCurrentCellInEditMode);
+                Assert.Equal("FONDO PRUEBA A", dgv.CurrentCell.FormattedValue);
+                Teclado(Keys.Escape);
+                Assert.True(f.IsDisposed);
             }
         }
 

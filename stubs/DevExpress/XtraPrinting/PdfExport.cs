@@ -30,6 +30,8 @@ namespace DevExpress.XtraPrinting
                 {
                     document.NewPage();
                 }
+                // A page with no items is still a page, as in the preview.
+                writer.PageEmpty = false;
                 PdfContentByte cb = writer.DirectContent;
                 float top = page.Height * k;
                 foreach (PageItem item in page.Items)
