@@ -353,10 +353,11 @@ alter table tbl_parametro
     add column porcentaje_salud numeric(9,6) not null default 0.04,
     add column porcentaje_pension numeric(9,6) not null default 0.04;
 
--- Conceptos de las novedades, las horas extras (hora de 1/240 del salario mensual) y los aportes.
+-- Conceptos de las novedades, las horas extras (hora de 1/240 del salario mensual) y los aportes. Como los
+-- guarda frmConceptosLiquidacion: nombre con _ en lugar de espacios, alias como se escribe.
 insert into tbl_conceptos (nombre, alias, formula, grupo_id, tipo_concepto, modulo_id, factor_salarial, es_cantidad, es_valor,
                            es_salud, es_pension, RecargoNocturno, imprimir)
-select v.nombre, v.nombre, v.formula, g.id, v.tipo, 1, v.factor, v.cantidad, v.valor, v.salud, v.pension, v.recargo, true
+select replace(v.nombre, ' ', '_'), v.nombre, v.formula, g.id, v.tipo, 1, v.factor, v.cantidad, v.valor, v.salud, v.pension, v.recargo, true
 from (values
     ('SALARIO BASICO', 'SALARIO_BASICO/30*CANTIDAD', 'SALARIOS', 1, true, true, false, false, false, false),
     ('HORA EXTRA DIURNA', 'SALARIO_BASICO/240*CANTIDAD*1.25', 'HORAS EXTRAS Y RECARGOS', 1, true, true, false, false, false, false),
@@ -472,7 +473,7 @@ alter table tbl_nomina add column tipo_liquidacion int;
 
 insert into tbl_conceptos (nombre, alias, grupo_id, tipo_concepto, modulo_id, es_valor, imprimir,
                            cesantias, InteresCesantias, concepto_prima_servicios, vacacion, cuenta_gasto)
-select v.nombre, v.nombre, g.id, 1, m.id, true, true, v.cesantias, v.intereses, v.prima, v.vacacion, v.cuenta
+select replace(v.nombre, ' ', '_'), v.nombre, g.id, 1, m.id, true, true, v.cesantias, v.intereses, v.prima, v.vacacion, v.cuenta
 from (values
     ('CESANTIAS', 'CESANTIAS', true, false, false, false, '510530'),
     ('INTERESES DE CESANTIAS', 'CESANTIAS', false, true, false, false, '510533'),
@@ -500,7 +501,7 @@ alter table tbl_parametro
 -- vacaciones acredita su valor al pasivo de vacaciones (cuenta_pasivo) de cada empleado.
 insert into tbl_conceptos (nombre, alias, grupo_id, tipo_concepto, modulo_id, es_valor, es_cantidad, imprimir,
                            factor_salarial, VacacionesDisfrutadas, cuenta_gasto, cuenta_pasivo)
-select 'VACACIONES DISFRUTADAS', 'VACACIONES DISFRUTADAS', g.id, 1, m.id, true, true, true, true, true, '510539', '252505'
+select 'VACACIONES_DISFRUTADAS', 'VACACIONES DISFRUTADAS', g.id, 1, m.id, true, true, true, true, true, '510539', '252505'
 from tbl_grupos g join tbl_modulos m on m.nombre = 'VACACIONES'
 where g.nombre = 'PRESTACIONES SOCIALES';
 update tbl_conceptos set cuenta_pasivo = '252505' where alias = 'VACACIONES';

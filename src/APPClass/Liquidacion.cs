@@ -116,7 +116,7 @@ namespace APPClass
             Linea(lineas, "PRIMA DE SERVICIOS", "concepto_prima_servicios", diasSemestre, sueldo * diasSemestre / 360);
             Linea(lineas, "VACACIONES", "vacacion and not VacacionesDisfrutadas", Math.Round(diasServicio / 24m - tomados, 2),
                 sueldo * diasServicio / 720 - sueldo * tomados / 30);
-            Linea(lineas, "SALARIO BASICO", "nombre = 'SALARIO BASICO'", diasSalario, sueldo / 30 * diasSalario);
+            Linea(lineas, "SALARIO BASICO", "nombre = 'SALARIO_BASICO'", diasSalario, sueldo / 30 * diasSalario);
             return lineas;
         }
 

@@ -90,6 +90,9 @@ namespace APPClass
             decimal saludTarifa = Convert.ToDecimal(t["porcentaje_salud"]) + Convert.ToDecimal(t["porcentaje_salud_empresa"]);
             for (int i = 0; i < a.Rows.Count; i++)
             {
+                // Detener: se para en el siguiente empleado y no escribe el archivo.
+                if (bw != null && bw.CancellationPending)
+                    return;
                 DataRow r = a.Rows[i];
                 StringBuilder s = new StringBuilder("02");
                 s.Append(Numero(i + 1, 5)).Append("CC").Append(Texto(r["codigo"], 16)).Append("01")

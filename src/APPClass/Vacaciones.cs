@@ -142,6 +142,8 @@ namespace APPClass
                 new NpgsqlParameter("periodo", periodo.iID), new NpgsqlParameter("concepto", c.Rows[0]["id"]),
                 new NpgsqlParameter("dias", DiasOtorgados), new NpgsqlParameter("factor", c.Rows[0]["factor_salarial"]),
                 new NpgsqlParameter("codigo", eEmpleado.codigo ?? ""));
+            // Las vacaciones que son factor salarial entran en la base de salud y pensión.
+            new Liquidacion().LiquidarSaludPension(periodo.iID, eEmpleado.codigo);
         }
 
         /// <summary>

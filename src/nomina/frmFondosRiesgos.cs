@@ -66,10 +66,10 @@ namespace Nomina
                 if (MessageBox.Show("¿Confirma la eliminación del registro?", "Pregunta",
          MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    // Deletion goes only to the store; the grid is not rebound here, so the row
-                    // stays visible until the form is reloaded.
+                    // The grid is reloaded, so the deleted row leaves it.
                     fondos = new FondosRiesgos() { ID = int.Parse(gvFondos.GetFocusedRowCellValue("id").ToString()) };
                     fondos.Eliminar();
+                    gridFondos.DataSource = fondos.getFondos();
                 }
             }
         }

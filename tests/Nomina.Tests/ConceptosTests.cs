@@ -23,7 +23,7 @@ namespace Nomina.Tests
                 "('pedro', crypt('clave', gen_salt('bf')), 'Pedro', false), ('jefe', crypt('secreta', gen_salt('bf')), 'Jefe', true)");
         }
 
-        static Usuarios Usuario(string usuario, string clave)
+        internal static Usuarios Usuario(string usuario, string clave)
         {
             Usuarios u = new Usuarios();
             Assert.True(u.Autenticar(usuario, clave));
@@ -64,7 +64,7 @@ namespace Nomina.Tests
         }
 
         /// <summary>Abre frmBuscarConcepto con el enlace Buscar y elige el único concepto que deja ver <paramref name="texto"/>.</summary>
-        static void Buscar(frmConceptosLiquidacion f, string texto)
+        internal static void Buscar(frmConceptosLiquidacion f, string texto)
         {
             int filas = -1;
             Contestar<frmBuscarConcepto>(b =>

@@ -220,44 +220,73 @@ namespace Nomina.Tests
             Assert.Equal(new[] { N(14000) }, vista["totalAporte"]);
         }
 
-        [Fact]
-        public void PlanillaDelPeriodoElegidoEnElArchivoQueSeDice()
+        /// <summary>
+        /// Genera, como el usuario, el archivo de los periodos marcados (el diálogo de guardar de Mono recibe la ruta,
+        /// el aviso del final se contesta) y devuelve sus líneas; al terminar los botones quedan como antes.
+        /// </summary>
+        static string[] GenerarPlanilla(frmReportePlanilla f, params object[] periodos)
         {
             string archivo = Path.Combine(Path.GetTempPath(), "infb-" + Guid.NewGuid().ToString("N") + ".txt");
-            using (frmReportePlanilla f = new frmReportePlanilla())
+            Marcar(f, "gridPeriodos", "gvPeriodos", "id", periodos);
+            BackgroundWorker bw = Campo<BackgroundWorker>(f, "bw");
+            Exception error = null;
+            bool terminado = false;
+            RunWorkerCompletedEventHandler fin = (s, e) => { error = e.Error; terminado = true; };
+            bw.RunWorkerCompleted += fin;
+            Dictionary<string, ToolStripItem> botones = Todos(f).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())
+                .Where(i => i.Name.StartsWith("btn")).ToDictionary(i => i.Name);
+            bool guardado = false;
+            string aviso = null;
+            using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
             {
-                f.Show();
-                Marcar(f, "gridPeriodos", "gvPeriodos", "id", marzo);
-                BackgroundWorker bw = Campo<BackgroundWorker>(f, "bw");
-                Exception error = null;
-                bw.RunWorkerCompleted += (s, e) => error = e.Error;
-                // El diálogo de guardar (el de Mono) recibe la ruta del archivo.
-                bool guardado = false;
-                using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
+                t.Tick += (s, e) =>
                 {
-                    t.Tick += (s, e) =>
+                    Form msg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name.Contains("MessageBox"));
+                    if (msg != null)
                     {
-                        Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && Todos(x).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Save"));
-                        if (d == null || guardado)
-                            return;
-                        guardado = true;
-                        Todos(d).OfType<ComboBox>().First(c => c.Text == "planilla.txt").Text = archivo;
-                        Todos(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-                    };
-                    t.Start();
-                    Todos(f).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "btnGenerar").PerformClick();
-                }
+                        aviso = msg.Text;
+                        msg.DialogResult = DialogResult.OK;
+                    }
+                    Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && Todos(x).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Save"));
+                    if (d == null || guardado)
+                        return;
+                    guardado = true;
+                    Todos(d).OfType<ComboBox>().First(c => c.Text == "planilla.txt").Text = archivo;
+                    Todos(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                };
+                t.Start();
+                botones["btnGenerar"].PerformClick();
                 Assert.True(guardado);
+                Assert.True(botones["btnDetener"].Enabled);
                 Stopwatch reloj = Stopwatch.StartNew();
-                while (bw.IsBusy && reloj.Elapsed.TotalSeconds < 60)
+                while (!terminado && reloj.Elapsed.TotalSeconds < 60)
                 {
                     Application.DoEvents();
                     Thread.Sleep(20);
                 }
-                Assert.Null(error);
             }
+            bw.RunWorkerCompleted -= fin;
+            Assert.Null(error);
+            Assert.Equal("Planilla", aviso);
+            Assert.Equal(new[] { true, false, true }, new[] { "btnGenerar", "btnDetener", "btnCerrar" }.Select(b => botones[b].Enabled));
             string[] lineas = File.ReadAllLines(archivo);
             File.Delete(archivo);
+            return lineas;
+        }
+
+        [Fact]
+        public void PlanillaDelPeriodoElegidoEnElArchivoQueSeDice()
+        {
+            string[] lineas, otra;
+            using (frmReportePlanilla f = new frmReportePlanilla())
+            {
+                f.Show();
+                lineas = GenerarPlanilla(f, marzo);
+                // Un segundo archivo desde la misma pantalla lleva solo su periodo: febrero, con ANA.
+                otra = GenerarPlanilla(f, febrero);
+            }
+            Assert.Equal(2, otra.Length);
+            Assert.Equal("2034-02" + "00001", otra[0].Substring(227, 12));
             Assert.Equal(3, lineas.Length);
             string nit = Conexion.Escalar("select nit from tbl_parametro order by id limit 1").ToString();
             Assert.Equal(251, lineas[0].Length);
@@ -289,6 +318,16 @@ namespace Nomina.Tests
             // IBC de LUIS: 1.300.000 / 30 x 30 días; pensión 52.000 + 156.000, salud 52.000 + 110.500.
             Assert.Equal("001300000" + "001300000" + "0.16000" + "000208000" + "0.12500" + "000162500", lineas[2].Substring(150, 50));
             Assert.Equal("000003300000", lineas[0].Substring(239));
+        }
+
+        [Fact]
+        public void PlanillaDetenidaNoEscribeElArchivo()
+        {
+            string archivo = Path.Combine(Path.GetTempPath(), "infb-" + Guid.NewGuid().ToString("N") + ".txt");
+            BackgroundWorker bw = new BackgroundWorker { WorkerSupportsCancellation = true };
+            bw.CancelAsync();
+            new Planilla("'" + marzo + "'", true, true).GenerarArchivo(archivo, new List<string> { marzo.ToString() }, bw);
+            Assert.False(File.Exists(archivo));
         }
     }
 }

@@ -49,7 +49,7 @@ namespace Nomina.Tests
         static int Concepto(string nombre, string marca)
         {
             return Entero("insert into tbl_conceptos (nombre, alias, tipo_concepto, es_valor" + (marca == "" ? "" : ", " + marca) + ") " +
-                "values (@n, @n, 1, true" + (marca == "" ? "" : ", true") + ") returning id", new NpgsqlParameter("n", nombre));
+                "values (replace(@n, ' ', '_'), @n, 1, true" + (marca == "" ? "" : ", true") + ") returning id", new NpgsqlParameter("n", nombre));
         }
 
         /// <summary>Abre la pantalla y elige, como el usuario, la empleada 3010 y el retiro del 20/09/2040.</summary>
@@ -78,13 +78,32 @@ namespace Nomina.Tests
                 Assert.False(f.Visible);
             }
 
-            DataTable dt = Conexion.Consultar("select c.nombre, n.cantidad, n.valor, n.tipo_liquidacion from tbl_nomina n join tbl_conceptos c on c.id = n.concepto_id " +
+            DataTable dt = Conexion.Consultar("select c.alias, n.cantidad, n.valor, n.tipo_liquidacion from tbl_nomina n join tbl_conceptos c on c.id = n.concepto_id " +
                 "where n.codigo = '3010' and n.periodo_id = @p and n.tipo_liquidacion is not null order by n.id", new NpgsqlParameter("p", periodo));
             Assert.Equal(new[] { "CESANTIAS 260 2600000 20", "INTERESES DE CESANTIAS 260 225333 20", "PRIMA DE SERVICIOS 80 800000 20",
                 "VACACIONES 7.71 925000 20", "SALARIO BASICO 20 2400000 20" },
-                dt.Rows.Cast<DataRow>().Select(r => r["nombre"] + " " + Convert.ToDouble(r["cantidad"]).ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                dt.Rows.Cast<DataRow>().Select(r => r["alias"] + " " + Convert.ToDouble(r["cantidad"]).ToString(System.Globalization.CultureInfo.InvariantCulture) +
                     " " + r["valor"] + " " + r["tipo_liquidacion"]));
             Assert.False(Convert.ToBoolean(Conexion.Escalar("select activo from tbl_personal where codigo = '3010'")));
+        }
+
+        /// <summary>
+        /// El salario guardado como lo guarda la pantalla (nombre con _, alias como se escribe): la búsqueda lo
+        /// encuentra por el nombre que se ve y, abierto y guardado sin cambios, la liquidación lo sigue hallando.
+        /// </summary>
+        [Fact]
+        public void SalarioBuscadoYGuardadoSinCambiosSigueEnLaLiquidacion()
+        {
+            Conexion.Ejecutar("update tbl_conceptos set grupo_id = (select min(id) from tbl_grupos), modulo_id = (select min(id) from tbl_modulos) " +
+                "where alias = 'SALARIO BASICO'");
+            using (frmConceptosLiquidacion f = new frmConceptosLiquidacion(ConceptosTests.Usuario("admin", "admin"), true))
+            {
+                f.Show();
+                ConceptosTests.Buscar(f, "SALARIO BASICO");
+                Assert.Equal("SALARIO BASICO", Campo<DevExpress.XtraEditors.TextEdit>(f, "txtConcepto").Text);
+                Clic(f, "btnGuardar");
+            }
+            Assert.Contains("SALARIO BASICO", new Liquidacion().LiquidacionDefinitiva("3010", new DateTime(2040, 9, 20)).Rows.Cast<DataRow>().Select(r => r["concepto"]));
         }
 
         [Fact]

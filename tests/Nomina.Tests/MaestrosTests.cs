@@ -340,6 +340,7 @@ namespace Nomina.Tests
                 Tecla(dgv, Fila(dgv, "nit", "990105"), Keys.Delete);
                 Assert.Equal("Pregunta", pregunta());
                 Assert.Equal(0L, Conexion.Escalar("select count(*) from tbl_fondos_riesgos where nit = '990105'"));
+                Assert.Equal(-1, Fila(dgv, "nit", "990105"));
             }
         }
 

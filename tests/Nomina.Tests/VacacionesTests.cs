@@ -44,7 +44,7 @@ namespace Nomina.Tests
             // Los demás conceptos que pide la liquidación definitiva.
             Conexion.Ejecutar("insert into tbl_conceptos (alias, nombre, tipo_concepto, es_valor, cesantias, InteresCesantias, concepto_prima_servicios) values " +
                 "('VAC CESANTIAS', 'VAC CESANTIAS', 1, true, true, false, false), ('VAC INTERESES', 'VAC INTERESES', 1, true, false, true, false), " +
-                "('VAC PRIMA', 'VAC PRIMA', 1, true, false, false, true), ('VAC SALARIO', 'SALARIO BASICO', 1, true, false, false, false)");
+                "('VAC PRIMA', 'VAC PRIMA', 1, true, false, false, true), ('VAC SALARIO', 'SALARIO_BASICO', 1, true, false, false, false)");
             for (int i = 0; i < 3; i++)
                 Conexion.Ejecutar("insert into tbl_centros_costo (nombre, cc) values (@n, @cc)", new NpgsqlParameter("n", Centros[i]), new NpgsqlParameter("cc", "0" + (i + 1)));
             Conexion.Ejecutar("insert into tbl_personal (codigo, nombre, apellido, sueldo, fechaing, activo, centro) " +
@@ -125,6 +125,12 @@ namespace Nomina.Tests
         [Fact]
         public void AplicarRegistraLosDiasYLaLiquidacionLosDescuenta()
         {
+            // El sueldo de 3.000.000 del periodo abierto y las vacaciones disfrutadas son factor salarial.
+            Conexion.Ejecutar("update tbl_parametro set porcentaje_salud = 0.04, porcentaje_pension = 0.04; " +
+                "update tbl_conceptos set factor_salarial = true where VacacionesDisfrutadas; " +
+                "insert into tbl_conceptos (alias, nombre, tipo_concepto, es_salud, es_pension) values ('VAC SALUD', 'VAC_SALUD', 2, true, false), ('VAC PENSION', 'VAC_PENSION', 2, false, true); " +
+                "insert into tbl_nomina (codigo, periodo_id, concepto_id, cantidad, tipo_id, valor, factor_salarial) select '8001', p.id, c.id, 30, 1, 3000000, true " +
+                "from tbl_periodos p, tbl_conceptos c where not p.cerrado and c.alias = 'VAC SALARIO' order by p.id limit 1");
             using (frmOtrorgarVacaciones f = new frmOtrorgarVacaciones("8001"))
             {
                 f.Show();
@@ -134,8 +140,11 @@ namespace Nomina.Tests
             }
             DataTable n = Conexion.Consultar("select n.cantidad, n.valor, n.tipo_id, c.VacacionesDisfrutadas from tbl_nomina n " +
                 "join tbl_conceptos c on c.id = n.concepto_id join tbl_periodos p on p.id = n.periodo_id " +
-                "where n.codigo = '8001' and not p.cerrado");
+                "where n.codigo = '8001' and not p.cerrado and c.VacacionesDisfrutadas");
             Assert.Equal(new object[] { 5.0, 500000L, 1, true }, n.Rows.Cast<DataRow>().Single().ItemArray);
+            // Salud y pensión (4 %) quedan sobre 3.500.000.
+            Assert.Equal(new object[] { 140000m, 140000m }, new[] { "es_salud", "es_pension" }.Select(m => Conexion.Escalar("select sum(n.valor) from tbl_nomina n " +
+                "join tbl_conceptos c on c.id = n.concepto_id join tbl_periodos p on p.id = n.periodo_id where n.codigo = '8001' and not p.cerrado and c." + m)).ToArray());
 
             // Los 11 días tomados se descuentan igual al otorgar y en la liquidación definitiva (30 - 11).
             Vacaciones v = new Vacaciones { eEmpleado = new Empleado("8001") };

@@ -81,6 +81,7 @@ namespace Nomina.ReportForms
             this.btnDetener.Glyph = global::Nomina.Properties.Resources.player_stop;
             this.btnDetener.Id = 2;
             this.btnDetener.Name = "btnDetener";
+            this.btnDetener.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnDetener_ItemClick);
             // 
             // btnCerrar
             // 
@@ -88,6 +89,7 @@ namespace Nomina.ReportForms
             this.btnCerrar.Glyph = ((System.Drawing.Image)(resources.GetObject("btnCerrar.Glyph")));
             this.btnCerrar.Id = 3;
             this.btnCerrar.Name = "btnCerrar";
+            this.btnCerrar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnCerrar_ItemClick);
             // 
             // barEditItem1
             // 

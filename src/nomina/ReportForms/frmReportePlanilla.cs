@@ -18,6 +18,12 @@ namespace Nomina.ReportForms
         public frmReportePlanilla()
         {
             InitializeComponent();
+            // The worker's handlers are attached once, so each Generar runs the work once.
+            bw.WorkerReportsProgress = true;
+            bw.WorkerSupportsCancellation = true;
+            bw.DoWork += GenerarReporte;
+            bw.ProgressChanged += bw_ProgessChanged;
+            bw.RunWorkerCompleted += FinGeneragion;
         }
 
         private void frmReportePlanilla_Load(object sender, EventArgs e)
@@ -45,6 +51,8 @@ namespace Nomina.ReportForms
             HabilitarControles(true);
 
             int i;
+            // Each file holds only the periods selected for it.
+            sPeriodos = "";
             rows = new DataRow[gvPeriodos.SelectedRowsCount];
             for (i = 0; i < gvPeriodos.SelectedRowsCount; i++)
             {
@@ -63,10 +71,6 @@ namespace Nomina.ReportForms
             Devengados = swDevengados.Checked;
             Deducidos = swDeducidos.Checked;
 
-            bw.WorkerReportsProgress = true;
-            bw.DoWork += GenerarReporte;
-            bw.ProgressChanged += bw_ProgessChanged;
-            bw.RunWorkerCompleted += FinGeneragion;
             bw.RunWorkerAsync();
 
 
@@ -74,11 +78,24 @@ namespace Nomina.ReportForms
 
         private void FinGeneragion(object sender, RunWorkerCompletedEventArgs e)
         {
-           
+            HabilitarControles(false);
+            XtraMessageBox.Show(e.Error != null ? e.Error.Message : bw.CancellationPending ? "Generación detenida" : "Planilla generada en " + sPath,
+                "Planilla", System.Windows.Forms.MessageBoxButtons.OK, e.Error != null ? System.Windows.Forms.MessageBoxIcon.Error : System.Windows.Forms.MessageBoxIcon.Information);
         }
 
         private void bw_ProgessChanged(object sender, ProgressChangedEventArgs e)
         {
+            barEditItem1.EditValue = e.ProgressPercentage;
+        }
+
+        private void btnDetener_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            bw.CancelAsync();
+        }
+
+        private void btnCerrar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            this.Close();
         }
 
         private void GenerarReporte(object sender, DoWorkEventArgs e)
