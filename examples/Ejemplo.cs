@@ -33,11 +33,6 @@ namespace Ejemplo
             var p = new nomina.Program();
             // The obligado of the stand-in's data file.
             string obligado = "900123456", token = p.gettoken(obligado, "clave-pruebas");
-            if (token == "")
-            {
-                Console.WriteLine("No token from " + servicio + ": start stubs/ServicioNomina first.");
-                return;
-            }
             var s = new Dictionary<string, string>
             {
                 ["url"] = servicio + "/api/nomina/enviar",

@@ -76,8 +76,9 @@ namespace nomina
                             }
                         }
                         cb.EndText();
-                        cb.AddTemplate(page, 0, 0);
                     }
+                    // The imported page is drawn whether or not there is text.
+                    cb.AddTemplate(page, 0, 0);
 
                     if (imagen != "N/A")
                     {

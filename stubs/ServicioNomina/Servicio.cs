@@ -263,8 +263,9 @@ namespace ServicioNomina
             int centavos = (int)((absoluto - entero) * 100);
             // Before a noun "uno" becomes "un" and "veintiuno" "veintiún".
             Func<long, string> letras = n => Regex.Replace(Regex.Replace(n.ToWords(es), "veintiuno$", "veintiún"), "uno$", "un");
-            string valor = (monto < 0 ? "menos " : "") + letras(entero) + (entero > 0 && entero % 1000000 == 0 ? " de pesos" : " pesos")
-                + (centavos > 0 ? " con " + letras(centavos) + " centavos" : "");
+            // One peso and one centavo are singular.
+            string valor = (monto < 0 ? "menos " : "") + letras(entero) + (entero == 1 ? " peso" : entero > 0 && entero % 1000000 == 0 ? " de pesos" : " pesos")
+                + (centavos > 0 ? " con " + letras(centavos) + (centavos == 1 ? " centavo" : " centavos") : "");
             return new JObject { ["codigo_error"] = 0, ["resultado"] = new JObject { ["valor"] = valor } }.ToString(Formatting.None);
         }
     }

@@ -23,7 +23,7 @@ namespace Nomina.Tests
                 "('pedro', crypt('clave', gen_salt('bf')), 'Pedro', false), ('jefe', crypt('secreta', gen_salt('bf')), 'Jefe', true)");
         }
 
-        internal static Usuarios Usuario(string usuario, string clave)
+        static Usuarios Usuario(string usuario, string clave)
         {
             Usuarios u = new Usuarios();
             Assert.True(u.Autenticar(usuario, clave));

@@ -186,7 +186,7 @@ namespace Nomina.Tests
         }
 
         /// <summary>El texto de cada página del PDF (pdftotext -layout).</summary>
-        static string[] PaginasPdf(string archivo)
+        internal static string[] PaginasPdf(string archivo)
         {
             ProcessStartInfo psi = new ProcessStartInfo("pdftotext", "-layout \"" + archivo + "\" -")
             {

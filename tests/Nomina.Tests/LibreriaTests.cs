@@ -95,15 +95,7 @@ namespace Nomina.Tests
                 Directory.CreateDirectory(fuentes);
                 File.Copy(Directory.GetFiles("/usr/share/fonts", "*.ttf", SearchOption.AllDirectories).First(), arial);
             }
-            string entrada = Path.GetTempFileName(), salida = Path.GetTempFileName();
-            using (FileStream fs = new FileStream(entrada, FileMode.Create))
-            {
-                Document d = new Document(PageSize.Letter);
-                PdfWriter.GetInstance(d, fs);
-                d.Open();
-                d.Add(new Paragraph("original"));
-                d.Close();
-            }
+            string entrada = PdfOriginal(), salida = Path.GetTempFileName();
 
             p.writepdf(entrada, salida, "Hola|Mundo", "4|5", "0|0", "100|100", "700|650", "12|10", "N/A", "", "", 1);
 
@@ -128,6 +120,33 @@ namespace Nomina.Tests
             List<string> esperados = TextosDeLaPagina(new PdfReader(referencia), 1);
             Assert.Equal(2, esperados.Count);
             Assert.Equal(esperados, TextosDeLaPagina(r, 1));
+        }
+
+        [Fact]
+        public void WritepdfSoloConImagenConservaLaPaginaDeOrigen()
+        {
+            string entrada = PdfOriginal(), salida = Path.GetTempFileName(), imagen = Path.GetTempFileName() + ".png";
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(20, 20))
+                b.Save(imagen, System.Drawing.Imaging.ImageFormat.Png);
+
+            p.writepdf(entrada, salida, "N/A", "", "", "", "", "", imagen, "300", "100", 1);
+
+            Assert.Contains("original", DianTests.PaginasPdf(salida).Single());
+        }
+
+        /// <summary>Un PDF de una página carta con el texto "original".</summary>
+        private static string PdfOriginal()
+        {
+            string entrada = Path.GetTempFileName();
+            using (FileStream fs = new FileStream(entrada, FileMode.Create))
+            {
+                Document d = new Document(PageSize.Letter);
+                PdfWriter.GetInstance(d, fs);
+                d.Open();
+                d.Add(new Paragraph("original"));
+                d.Close();
+            }
+            return entrada;
         }
 
         private static string Hex(byte[] b) => BitConverter.ToString(b);

@@ -96,7 +96,7 @@ namespace Nomina.Tests
         {
             Conexion.Ejecutar("update tbl_conceptos set grupo_id = (select min(id) from tbl_grupos), modulo_id = (select min(id) from tbl_modulos) " +
                 "where alias = 'SALARIO BASICO'");
-            using (frmConceptosLiquidacion f = new frmConceptosLiquidacion(ConceptosTests.Usuario("admin", "admin"), true))
+            using (frmConceptosLiquidacion f = new frmConceptosLiquidacion(new Usuarios { bAdministrador = true }, true))
             {
                 f.Show();
                 ConceptosTests.Buscar(f, "SALARIO BASICO");
