@@ -4,29 +4,13 @@ using System.Windows.Forms;
 using APPClass;
 using Npgsql;
 using Xunit;
+using static Nomina.Tests.Pantalla;
 
 namespace Nomina.Tests
 {
     /// <summary>Ingreso, cargos, parámetros y conversiones (issue [datos]).</summary>
     public class DatosTests
     {
-        /// <summary>Contesta con <paramref name="respuesta"/> el primer cuadro de mensaje que se abra y devuelve su título.</summary>
-        static Func<string> Responder(DialogResult respuesta)
-        {
-            string titulo = null;
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                Form msg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                if (msg == null) return;
-                t.Stop();
-                titulo = msg.Text;
-                msg.DialogResult = respuesta;
-            };
-            t.Start();
-            return () => { t.Stop(); return titulo; };
-        }
-
         static void Clic(Form f, string boton) => ((Button)f.Controls[boton]).PerformClick();
 
         [Fact]

@@ -97,23 +97,6 @@ namespace Nomina.Tests
                 f.Close();
         }
 
-        /// <summary>Contesta el primer cuadro de mensaje que se abra y devuelve su título.</summary>
-        static Func<string> Responder()
-        {
-            string titulo = null;
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                Form msg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                if (msg == null) return;
-                t.Stop();
-                titulo = msg.Text;
-                msg.DialogResult = DialogResult.OK;
-            };
-            t.Start();
-            return () => { t.Stop(); return titulo; };
-        }
-
         /// <summary>Ejecuta la acción sobre el primer formulario T que se muestre (también mientras espera un ShowDialog).</summary>
         static Func<Exception> AlAbrir<T>(Action<T> accion) where T : Form
         {

@@ -62,23 +62,6 @@ namespace Nomina.Tests
             return () => { t.Stop(); return error; };
         }
 
-        /// <summary>Contesta el primer cuadro de mensaje que se abra y devuelve su título.</summary>
-        static Func<string> Responder()
-        {
-            string titulo = null;
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                Form msg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                if (msg == null) return;
-                t.Stop();
-                titulo = msg.Text;
-                msg.DialogResult = DialogResult.OK;
-            };
-            t.Start();
-            return () => { t.Stop(); return titulo; };
-        }
-
         static DataRow Fila(DataTable dt, string codigo)
         {
             return dt.Rows.Cast<DataRow>().SingleOrDefault(r => r["codigo"].ToString() == codigo);

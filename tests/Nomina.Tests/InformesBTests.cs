@@ -236,17 +236,11 @@ namespace Nomina.Tests
             Dictionary<string, ToolStripItem> botones = Todos(f).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())
                 .Where(i => i.Name.StartsWith("btn")).ToDictionary(i => i.Name);
             bool guardado = false;
-            string aviso = null;
+            Func<string> aviso = Responder();
             using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 t.Tick += (s, e) =>
                 {
-                    Form msg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name.Contains("MessageBox"));
-                    if (msg != null)
-                    {
-                        aviso = msg.Text;
-                        msg.DialogResult = DialogResult.OK;
-                    }
                     Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && Todos(x).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Save"));
                     if (d == null || guardado)
                         return;
@@ -267,7 +261,7 @@ namespace Nomina.Tests
             }
             bw.RunWorkerCompleted -= fin;
             Assert.Null(error);
-            Assert.Equal("Planilla", aviso);
+            Assert.Equal("Planilla", aviso());
             Assert.Equal(new[] { true, false, true }, new[] { "btnGenerar", "btnDetener", "btnCerrar" }.Select(b => botones[b].Enabled));
             string[] lineas = File.ReadAllLines(archivo);
             File.Delete(archivo);

@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Columns;
 using Nomina.Interfaces;
 using Npgsql;
 using Xunit;
+using static Nomina.Tests.Pantalla;
 
 namespace Nomina.Tests
 {
@@ -92,27 +93,10 @@ namespace Nomina.Tests
             IntPtr foco = (IntPtr)xplat.GetMethod("GetFocus", estatico).Invoke(null, null);
             Message m = Message.Create(foco, 0x100, (IntPtr)tecla, IntPtr.Zero);
             Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
-            if (foco != IntPtr.Zero && Control.FromHandle(foco).PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+            if (foco != IntPtr.Zero && System.Windows.Forms.Control.FromHandle(foco).PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
                 xplat.GetMethod("PostMessage", estatico, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
                     .Invoke(null, new object[] { foco, Enum.ToObject(msg, 0x100), (IntPtr)tecla, IntPtr.Zero });
             Application.DoEvents();
-        }
-
-        /// <summary>Contesta con <paramref name="respuesta"/> el primer cuadro de mensaje que se abra; devuelve su título.</summary>
-        static Func<string> Responder(DialogResult respuesta)
-        {
-            string titulo = null;
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                Form msg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                if (msg == null) return;
-                t.Stop();
-                titulo = msg.Text;
-                msg.DialogResult = respuesta;
-            };
-            t.Start();
-            return () => { t.Stop(); return titulo; };
         }
 
         static void Clic(Form f, string nombre)

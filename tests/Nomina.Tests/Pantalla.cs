@@ -44,6 +44,23 @@ namespace Nomina.Tests
             return (T)f.Controls.Find(nombre, true).Single();
         }
 
+        /// <summary>Contesta con <paramref name="respuesta"/> el primer cuadro de mensaje que se abra; devuelve su título.</summary>
+        public static Func<string> Responder(DialogResult respuesta = DialogResult.OK)
+        {
+            string titulo = null;
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form msg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                if (msg == null) return;
+                t.Stop();
+                titulo = msg.Text;
+                msg.DialogResult = respuesta;
+            };
+            t.Start();
+            return () => { t.Stop(); return titulo; };
+        }
+
         /// <summary>Pulsa el botón (o el enlace de la barra de navegación) que se llama <paramref name="nombre"/>.</summary>
         public static void Clic(Control raiz, string nombre)
         {
