@@ -16,7 +16,7 @@ namespace nomina
 		 public  string crmcli(string url,string identificacion )
 		{
 			string resultado=null;
-			var client = new RestClient(Servicio("https://crm.example/ws/index.php/oportunidad/"));
+			var client = new RestClient(url);
 			var request = new RestRequest(Method.POST);
 			request.AddHeader("postman-token", "a3d2f9c6-0657-8a41-cd0b-68355a5ec73b");
 			request.AddHeader("cache-control", "no-cache");
@@ -31,9 +31,8 @@ namespace nomina
 			
 			string o = response.Content.ToString();
 			// Cuts the content at the first "}}" so that only the leading JSON object is parsed.
-			// When "}}" is absent, IndexOf gives -1 and the length becomes 1, so nueva is only the
-			// first character.
-			string nueva = o.Substring(0, o.IndexOf("}}")+2);
+			// When "}}" is absent (an empty or non-JSON reply), nueva is a lone "{".
+			string nueva = o.IndexOf("}}") < 0 ? "{" : o.Substring(0, o.IndexOf("}}")+2);
 			// A lone "{" means no "}}" was found, so the client is treated as not registered.
 			if(nueva!= "{"){
 				dynamic data = JsonConvert.DeserializeObject(nueva);

@@ -16,7 +16,7 @@ namespace nomina
 
         public string sofecli(string url, string identificacion)
         {
-            var client = new RestClient(Servicio("https://api.servicio.example/api/v1/persona_obligado/" + identificacion));
+            var client = new RestClient(url + identificacion);
             var request = new RestRequest(Method.GET);
             request.AddHeader("postman-token", "67ecfb9c-f1a5-ab26-b843-9c61e637ec45");
             request.AddHeader("cache-control", "no-cache");

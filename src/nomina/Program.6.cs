@@ -25,11 +25,9 @@ namespace nomina	{
 			dynamic cambio_de_moneda = new ExpandoObject();
 			if ( cambio_de_moneda1 != "N/A")			{
 				var cambio_de_monedaArr = cambio_de_moneda1.Split('|');
-				// This loop stops one short of the last segment, so the exchange-rate text must
-				// end with a trailing "|" or its last pair is dropped. For example
-				// "codigo=USD|fecha_cambio=2020-01-01|" splits into three parts and only the first
-				// two are read.
-				for ( int i1 = 0 ; i1 < ((cambio_de_monedaArr).Length-1) ; i1++ )				{
+				// Every segment is read, so the exchange-rate text may or may not end with "|";
+				// the empty segment after a trailing "|" matches no key.
+				for ( int i1 = 0 ; i1 < ((cambio_de_monedaArr).Length) ; i1++ )				{
 					// A segment without "=" makes subArrPTM[1] throw IndexOutOfRangeException; a
 					// value that itself contains "=" is cut at the first one.
 					var subArrPTM = cambio_de_monedaArr[i1].Split('=');

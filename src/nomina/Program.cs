@@ -66,7 +66,7 @@ namespace nomina
                                 // fills at the start of the method; an unknown code throws
                                 // KeyNotFoundException.
                                 string fuente = fuentes[Convert.ToInt32(arrft[i])];
-                                string fuente1 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "arial.ttf");
+                                string fuente1 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), fuente);
                                 BaseFont ffp = BaseFont.CreateFont(fuente1, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
                                 cb.SetFontAndSize(ffp, Convert.ToInt32(arrst[i]));
                                 // The alignment is an iTextSharp element alignment code. The

@@ -71,6 +71,8 @@ namespace ServicioNomina
         {
             string ruta = req.Url.AbsolutePath.TrimEnd('/');
             Dictionary<string, string> campos = Campos(req.ContentType, cuerpo);
+            if (campos == null)
+                return Error(400, "Cuerpo multipart sin el delimitador de cierre", Falla("content-type", req.ContentType));
             string auth = (req.Headers["authorization"] ?? "").Trim(), obligado = null;
             bool conToken = auth.StartsWith("Bearer ");
             bool tokenValido = conToken && tokens.TryGetValue(auth.Substring(7).Trim(), out obligado);
@@ -118,23 +120,22 @@ namespace ServicioNomina
             return null;
         }
 
-        // Fields of a multipart/form-data body. The library writes these bodies by hand; its testSetId body ends
-        // with "\r\n--" and no closing boundary.
+        // Fields of a multipart/form-data body (the library writes these bodies by hand); null when a body does
+        // not end with the closing boundary.
         static Dictionary<string, string> Campos(string tipo, string cuerpo)
         {
             var campos = new Dictionary<string, string>();
             int b = (tipo ?? "").IndexOf("boundary=");
             if (b < 0)
                 return campos;
+            if (cuerpo.Trim() != "" && !cuerpo.TrimEnd().EndsWith("--" + tipo.Substring(b + 9).Trim('"') + "--"))
+                return null;
             foreach (string parte in cuerpo.Split(new[] { "--" + tipo.Substring(b + 9).Trim('"') }, StringSplitOptions.None))
             {
                 int n = parte.IndexOf("name=\""), v = parte.IndexOf("\r\n\r\n");
                 if (n < 0 || v < 0)
                     continue;
-                string valor = parte.Substring(v + 4);
-                if (valor.EndsWith("\r\n--"))
-                    valor = valor.Substring(0, valor.Length - 4);
-                campos[parte.Substring(n + 6, parte.IndexOf('"', n + 6) - n - 6)] = valor.Trim();
+                campos[parte.Substring(n + 6, parte.IndexOf('"', n + 6) - n - 6)] = parte.Substring(v + 4).Trim();
             }
             return campos;
         }

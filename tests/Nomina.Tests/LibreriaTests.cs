@@ -39,13 +39,13 @@ namespace Nomina.Tests
         public void JsEliminarArmaElJsonDeLasSecciones()
         {
             JObject js = JObject.Parse(p.JsEliminar("N/A", "prefijo=NE|numero_documento=7|periodo_nomina=4|novedad=true|", "uno,,dos",
-                "codigo=USD|valor_base_trm=4000|", "identificacion=123|tipo_identificacion=13", "primer_nombre=Ana", "cune=ABC|numero_documento=5"));
+                "codigo=USD|valor_base_trm=4000", "identificacion=123|tipo_identificacion=13", "primer_nombre=Ana", "cune=ABC|numero_documento=5"));
             JToken n = js["nomina"][0];
             Assert.Null(js["generalidades"]);
             Assert.Equal(4, (int)n["encabezado"]["periodo_nomina"]);
             Assert.True((bool)n["encabezado"]["novedad"]);
             Assert.Equal(new[] { "uno", "dos" }, n["encabezado"]["nota"].Select(x => (string)x));
-            // El último par del cambio de moneda se lee sólo si el texto termina en "|".
+            // El último par del cambio de moneda se lee aunque el texto no termine en "|".
             Assert.Equal("USD", (string)n["cambio_de_moneda"]["codigo"]);
             Assert.Equal("4000", (string)n["cambio_de_moneda"]["valor_base_trm"]);
             Assert.Equal(13, (int)n["informacion_trabajador"]["tipo_identificacion"]);
@@ -87,14 +87,15 @@ namespace Nomina.Tests
         [Fact]
         public void WritepdfEstampaElTextoEnLaPagina()
         {
-            // writepdf toma arial.ttf de la carpeta de fuentes del sistema.
+            // writepdf toma de la carpeta de fuentes del sistema la fuente de cada código (4 arial.ttf, 5 arialbd.ttf).
             string fuentes = Environment.GetFolderPath(Environment.SpecialFolder.Fonts);
-            string arial = Path.Combine(fuentes, "arial.ttf");
+            string arial = Path.Combine(fuentes, "arial.ttf"), arialbd = Path.Combine(fuentes, "arialbd.ttf");
+            string[] instaladas = Directory.GetFiles("/usr/share/fonts", "*.ttf", SearchOption.AllDirectories);
+            Directory.CreateDirectory(fuentes);
             if (!File.Exists(arial))
-            {
-                Directory.CreateDirectory(fuentes);
-                File.Copy(Directory.GetFiles("/usr/share/fonts", "*.ttf", SearchOption.AllDirectories).First(), arial);
-            }
+                File.Copy(instaladas.First(), arial);
+            if (!File.Exists(arialbd))
+                File.Copy(instaladas.Last(), arialbd);
             string entrada = PdfOriginal(), salida = Path.GetTempFileName();
 
             p.writepdf(entrada, salida, "Hola|Mundo", "4|5", "0|0", "100|100", "700|650", "12|10", "N/A", "", "", 1);
@@ -113,6 +114,7 @@ namespace Nomina.Tests
                 cb.BeginText();
                 cb.SetFontAndSize(BaseFont.CreateFont(arial, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED), 12);
                 cb.ShowText("Hola");
+                cb.SetFontAndSize(BaseFont.CreateFont(arialbd, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED), 10);
                 cb.ShowText("Mundo");
                 cb.EndText();
                 d.Close();

@@ -58,6 +58,8 @@ namespace Nomina.Tests
                 string r = p.procesar_json(Servicio + "/api/nomina/enviar", p.gettoken(Obligado, Clave), "", Obligado, archivo);
                 Assert.StartsWith("codigo_error=0|transaccion=", p.desrespnom(r));
                 Assert.Contains("<numero_documento>" + numero + "</numero_documento>", Descargar((string)JObject.Parse(r)["resultado"]["url_representacion_xml"]));
+                // Con testid el cuerpo lleva la parte testSetId y aun así termina en el delimitador de cierre.
+                Assert.StartsWith("codigo_error=0|", p.desrespnom(p.procesar_json(Servicio + "/api/nomina/enviar", p.gettoken(Obligado, Clave), "set-1", Obligado, archivo)));
             }
             finally
             {
@@ -105,15 +107,17 @@ namespace Nomina.Tests
         {
             Assert.Equal("codigo=CRM-0107|nombre=Comercializadora Andina S.A.S.|documento=900123456|direccion=Calle 26 # 68-35|telefono=6017451200"
                 + "|correo_electronico=compras@andina.example|n_usuario_comercial=lmartinez|cod_tipo_documento=31|cod_tipo_regimen=48|cod_tipo_contribuyente=1",
-                p.crmcli("", "900123456"));
-            Assert.Equal("Cliente No registrado CRM", p.crmcli("", "111"));
+                p.crmcli(Servicio + "/ws/index.php/oportunidad/", "900123456"));
+            Assert.Equal("Cliente No registrado CRM", p.crmcli(Servicio + "/ws/index.php/oportunidad/", "111"));
+            // Sin respuesta del servicio (nada escucha en el puerto 1).
+            Assert.Equal("Cliente No registrado CRM", p.crmcli("http://127.0.0.1:1/", "900123456"));
         }
 
         [Fact]
         public void SofecliPersonaRegistradaYNoRegistrada()
         {
-            Assert.Equal("documento=79845123|nombre=Carlos|apellido=Rojas|razon_social=|cant_trans_disponible=40", p.sofecli("", "79845123"));
-            Assert.Equal("Cliente No registrado En SOFE", p.sofecli("", "111"));
+            Assert.Equal("documento=79845123|nombre=Carlos|apellido=Rojas|razon_social=|cant_trans_disponible=40", p.sofecli(Servicio + "/api/v1/persona_obligado/", "79845123"));
+            Assert.Equal("Cliente No registrado En SOFE", p.sofecli(Servicio + "/api/v1/persona_obligado/", "111"));
         }
 
         [Fact]
