@@ -182,12 +182,12 @@ namespace Nomina
 
         private void gvCosto_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete)
+            if (e.KeyCode == Keys.Delete && gvCosto.FocusedRowHandle >= 0)
             {
                 if (MessageBox.Show("¿Desea Eliminar el Centro de Costo ? ", "CUIDADO", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // Delete acts on the focused row's id and only after the user confirms.
-                    cCosto.iID = Convert.ToInt16(gvCosto.GetFocusedRowCellValue("id"));
+                    cCosto.iID = Convert.ToInt32(gvCosto.GetFocusedRowCellValue("id"));
                     cCosto.EliminarCosto();
                     refrescar();
                 }

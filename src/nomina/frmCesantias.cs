@@ -108,7 +108,7 @@ namespace Nomina
 
         private void gvCesantias_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete)
+            if (e.KeyCode == Keys.Delete && gvCesantias.FocusedRowHandle >= 0)
             {
                 if (MessageBox.Show("¿Desea Eliminar ésta fondo de Cesantias ? ", "CUIDADO", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {

@@ -48,11 +48,11 @@ namespace Nomina
 
             // Values are read from the focused row, not from e.Row; this relies on the committed
             // row still being focused when RowUpdated fires.
-            string nombre = gvParafiscales.GetFocusedRowCellValue("nombre").ToString();
-            string nit = gvParafiscales.GetFocusedRowCellValue("nit").ToString();
+            string nombre = System.Convert.ToString(gvParafiscales.GetFocusedRowCellValue("nombre"));
+            string nit = System.Convert.ToString(gvParafiscales.GetFocusedRowCellValue("nit"));
             // The numeric mask edits a fraction shown as a percent, so 5% arrives as 0.05;
-            // float.Parse uses the current culture's decimal separator.
-            float porcentaje = float.Parse(gvParafiscales.GetFocusedRowCellValue("porcentaje").ToString());
+            // it is read with the current culture's decimal separator, and a blank cell gives 0.
+            float porcentaje = new Conversiones().ConvertToFloat(System.Convert.ToString(gvParafiscales.GetFocusedRowCellValue("porcentaje")));
             bool sena = new Conversiones().ConvertToBoolean(gvParafiscales.GetFocusedRowCellValue("sena"));
             bool icbf = new Conversiones().ConvertToBoolean(gvParafiscales.GetFocusedRowCellValue("icbf"));
             bool ccf = new Conversiones().ConvertToBoolean(gvParafiscales.GetFocusedRowCellValue("ccf"));

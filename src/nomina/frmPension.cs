@@ -105,7 +105,7 @@ namespace Nomina
 
         private void gvPension_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete)
+            if (e.KeyCode == Keys.Delete && gvPension.FocusedRowHandle >= 0)
             {
                 if (MessageBox.Show("¿Desea Eliminar ésta fondo de pension ? ", "CUIDADO", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {

@@ -299,7 +299,36 @@ namespace Nomina.Tests
                 Escribir(dgv, Fila(dgv, "nit", "990104"), "porcentaje", "3");
                 Confirmar(f, "gvParafiscales");
                 Assert.Equal(0.03m, Conexion.Escalar("select porcentaje from tbl_parafiscales where id = @id", new NpgsqlParameter("id", dt.Rows[0]["id"])));
+
+                // A fund added without a percentage is stored with 0 %.
+                Escribir(dgv, 0, "nombre", "CAJA SIN PORCENTAJE");
+                Escribir(dgv, 0, "nit", "990108");
+                Confirmar(f, "gvParafiscales");
+                Assert.Equal(0m, Conexion.Escalar("select porcentaje from tbl_parafiscales where nit = '990108'"));
             }
+        }
+
+        /// <summary>Supr en la fila nueva, vacía o a medio escribir, no pregunta ni borra nada.</summary>
+        [Fact]
+        public void SuprEnLaFilaNuevaNoPreguntaNiBorra()
+        {
+            Conexion.Ejecutar("insert into tbl_cesantias (nit, nombre) values ('990108', 'FONDO PRUEBA C')");
+            Conexion.Ejecutar("insert into tbl_pension (nit, nombre) values ('990108', 'FONDO PRUEBA P')");
+            foreach ((Form f, string grilla, string nombre) in new (Form, string, string)[] {
+                (new frmCesantias(), "gridCesantias", null), (new frmPension(), "gridPension", null), (new frmCosto(), "gridCosto", "PRUEBA MAESTROS NUEVO") })
+                using (f)
+                {
+                    f.Show();
+                    DataGridView dgv = Grilla(f, grilla);
+                    // The new-item row is at the top, except in the pension grid.
+                    int nueva = f is frmPension ? dgv.Rows.Count - 1 : 0;
+                    if (nombre != null) Escribir(dgv, nueva, "nombre", nombre);
+                    Func<string> pregunta = Responder(DialogResult.Yes);
+                    Tecla(dgv, nueva, Keys.Delete);
+                    Assert.Null(pregunta());
+                }
+            Assert.Equal(1L, Conexion.Escalar("select count(*) from tbl_cesantias where nit = '990108'"));
+            Assert.Equal(1L, Conexion.Escalar("select count(*) from tbl_pension where nit = '990108'"));
         }
 
         [Fact]
