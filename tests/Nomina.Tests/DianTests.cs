@@ -248,6 +248,7 @@ namespace Nomina.Tests
                     Assert.Equal((true, (Exception)null), carpetaElegida());
                     Assert.Equal((true, (Exception)null), archivosMostrados());
                     Assert.Equal("Porcentaje Completado: 100%", Item(f, "lblPorcentaje").Text);
+                    Assert.Equal(100, ((ToolStripProgressBar)Item(f, "BarraProgreso")).Value);
                 }
             }
             finally
@@ -299,6 +300,46 @@ namespace Nomina.Tests
                 Assert.Matches(@"25\. Número de identificación\s+" + Codigos[i], paginas[i]);
                 Assert.Equal(Esperados[Codigos[i]], CasillasPdf(paginas[i]));
             }
+        }
+
+        [Fact]
+        public void SiLaGeneracionFallaSeMuestraElErrorYNoLaListaDeArchivos()
+        {
+            SynchronizationContext anterior = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            string aviso = null;
+            try
+            {
+                using (frmCertificadoIngresos f = new frmCertificadoIngresos())
+                {
+                    f.Show();
+                    Item(f, "btnPeriodo").Text = Anio.ToString();
+                    Celda(Grilla(f, "gridEmpleados"), "codigo", "2200", "codigo").OwningRow.Selected = true;
+                    ((FolderBrowserDialog)typeof(frmCertificadoIngresos).GetField("folder", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .GetValue(f)).SelectedPath = carpeta;
+                    // La carpeta elegida ya no está cuando se escribe (p. ej. se retiró la memoria).
+                    AlAbrir(x => x.Text == "Browse For Folder", x =>
+                    {
+                        Todos(x).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                        Directory.Delete(carpeta, true);
+                    });
+                    var mensaje = AlAbrir(x => x.GetType().Name.Contains("MessageBox"), x => { aviso = x.Text; x.DialogResult = DialogResult.OK; });
+                    Item(f, "pdfIndependientes").PerformClick();
+                    Stopwatch reloj = Stopwatch.StartNew();
+                    while (!mensaje().Item1 && reloj.Elapsed.TotalSeconds < 60)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    Assert.Equal("Error", Item(f, "lblEstado").Text);
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(anterior);
+                Directory.CreateDirectory(carpeta);
+            }
+            Assert.Equal("Certificado Ingresos", aviso);
         }
 
         [Fact]

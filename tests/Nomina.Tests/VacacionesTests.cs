@@ -228,15 +228,24 @@ namespace Nomina.Tests
                         msg.DialogResult = DialogResult.OK;
                 };
                 t.Start();
-                try { f.Controls.Find("btnEjecutar", true).OfType<Button>().First().PerformClick(); }
+                try
+                {
+                    f.Controls.Find("btnEjecutar", true).OfType<Button>().First().PerformClick();
+                    Assert.Equal("000008", Campo<TextEdit>(f, "txtConsecutivoCA").Text);
+                    Assert.Equal("000002", Campo<TextEdit>(f, "txtConsecutivoEgreso").Text);
+                    // Sin egreso su número vacío no cuenta: la segunda corrida solo causa.
+                    Campo<CheckBox>(f, "chGenerarEgreso").Checked = false;
+                    Campo<TextEdit>(f, "txtConsecutivoEgreso").Text = "";
+                    f.Controls.Find("btnEjecutar", true).OfType<Button>().First().PerformClick();
+                    Assert.Equal("000009", Campo<TextEdit>(f, "txtConsecutivoCA").Text);
+                }
                 finally { t.Stop(); }
-                Assert.Equal("000008", Campo<TextEdit>(f, "txtConsecutivoCA").Text);
-                Assert.Equal("000002", Campo<TextEdit>(f, "txtConsecutivoEgreso").Text);
             }
 
             // El gasto por concepto y centro, el pasivo de cada empleado; 8003 (ventas) y el sueldo no entran.
             Assert.Equal(new[] { "252505 01 8001 0 1500000", "252510 02 8002 0 400000", "510539 01 - 1500000 0", "510540 02 - 400000 0" },
                 Lineas("CAUSACION_VACACIONES", 7));
+            Assert.Equal(Lineas("CAUSACION_VACACIONES", 7), Lineas("CAUSACION_VACACIONES", 8));
             Assert.Equal(new[] { "111005 - - 0 1900000", "252505 01 8001 1500000 0", "252510 02 8002 400000 0" }, Lineas("EGRESO_VACACIONES", 1));
             Assert.Equal(new DateTime(2002, 1, 31), Conexion.Escalar("select fecha from tbl_comprobantes where tipo = 'EGRESO_VACACIONES'"));
 

@@ -109,6 +109,8 @@ namespace Nomina.DIAN
 
             e.Graphics.FillRectangle(backgroundBrush, e.Bounds);
             e.Graphics.DrawString(e.CellText, e.Appearance.Font, foreColorBrush, e.Bounds, e.Appearance.GetStringFormat());
+            // Only the brush made for this cell is released; the stock Brushes are shared.
+            (backgroundBrush is LinearGradientBrush ? backgroundBrush : foreColorBrush).Dispose();
             // Marking the event handled stops the default drawing from painting over the custom
             // colours.
             e.Handled = true;
@@ -135,7 +137,14 @@ namespace Nomina.DIAN
 
             RutaArchivo = Path.GetDirectoryName(RutaArchivo);
 
-            System.Diagnostics.Process.Start(RutaArchivo);
+            try
+            {
+                System.Diagnostics.Process.Start(RutaArchivo);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Archivos Generados", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
 	    }
 
 	    private void btnAbrirArchivo_LinkClicked(object sender, NavBarLinkEventArgs e)
@@ -154,7 +163,10 @@ namespace Nomina.DIAN
 
                 System.Diagnostics.Process.Start(RutaArchivo);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Archivos Generados", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
 	    }
 
         private void ListaArchivos_DoubleClick(object sender, EventArgs e)
@@ -172,7 +184,10 @@ namespace Nomina.DIAN
 
                 System.Diagnostics.Process.Start(RutaArchivo);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Archivos Generados", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
         }      
     }
 }

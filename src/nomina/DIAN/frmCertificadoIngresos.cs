@@ -81,7 +81,10 @@ namespace Nomina.DIAN
 
         private void btnParametros_ItemClick(object sender, ItemClickEventArgs e)
         {
-            (new frmParametros220()).ShowDialog();
+            using (frmParametros220 parametros = new frmParametros220())
+            {
+                parametros.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -96,6 +99,7 @@ namespace Nomina.DIAN
             // throws; the elapsed span against the start time is computed but not displayed.
             TimeSpan tiempo = new TimeSpan(Convert.ToDateTime(e.UserState).Ticks - this.tiempo.Ticks);
             this.lblPorcentaje.Caption = string.Concat("Porcentaje Completado: ", e.ProgressPercentage.ToString(), "%");
+            this.BarraProgreso.EndUpdate();
         }
 
         protected override void Dispose(bool disposing)
@@ -141,15 +145,23 @@ namespace Nomina.DIAN
         }
 
         /// <summary>
-        /// Runs whether the work finished or threw; it re-enables the buttons and always opens the
-        /// list of generated files.
+        /// Runs whether the work finished or threw; it re-enables the buttons, and opens the list
+        /// of generated files only when the work finished, else it shows the error.
         /// </summary>
         private void FinReporte(object sender, RunWorkerCompletedEventArgs e)
         {
-            this.lblEstado.Caption = "Finalizado";
+            this.lblEstado.Caption = e.Error == null ? "Finalizado" : "Error";
             this.btnGenerar.Enabled = true;
             this.btnCerrar.Enabled = true;
-            (new frmArchivosGenerados(this.ListArchivosGenerados)).ShowDialog();
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Certificado Ingresos", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            using (frmArchivosGenerados archivos = new frmArchivosGenerados(this.ListArchivosGenerados))
+            {
+                archivos.ShowDialog();
+            }
         }
 
         private void GenerarReporte(object sender, DoWorkEventArgs e)

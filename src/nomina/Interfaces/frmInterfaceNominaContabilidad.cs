@@ -72,6 +72,7 @@ namespace Nomina.Interfaces
                     txtConsecutivoCA.Text = String.Format("{0:000000}", Interface.iConsecutivoCausacion);
                     txtConsecutivoEgreso.Text = String.Format("{0:000000}", Interface.iConsecutivoEgreso);
                 }
+                liquidarCentros.Dispose();
             }
             else
             {

@@ -188,8 +188,8 @@ namespace Nomina.Interfaces
                     this.Interface.InsertarEgreso = this.chGenerarEgreso.Checked;
                     this.Interface.dFechaCausacion = Convert.ToDateTime(this.deFechaCA.Text);
                     this.Interface.dFechaEgreso = Convert.ToDateTime(this.deFechaEgreso.Text);
-                    // Both voucher numbers are parsed here, whichever checkboxes are ticked.
-                    this.Interface.IntegrarVacaciones(centros.Centros, int.Parse(this.txtConsecutivoCA.Text), int.Parse(this.txtConsecutivoEgreso.Text));
+                    // A voucher number is parsed only when its voucher is generated, as ErroresFormulario checks it.
+                    this.Interface.IntegrarVacaciones(centros.Centros, this.chGenerarCausacion.Checked ? int.Parse(this.txtConsecutivoCA.Text) : 0, this.chGenerarEgreso.Checked ? int.Parse(this.txtConsecutivoEgreso.Text) : 0);
                     MessageBox.Show("Proceso Finalizado");
                     // The numbers are re-read after posting, so the fields show the next free
                     // voucher numbers rather than the ones just used.
@@ -197,10 +197,11 @@ namespace Nomina.Interfaces
                     this.txtConsecutivoCA.Text = string.Format("{0:000000}", this.Interface.getConsecutivoCausacionVacaciones);
                     this.txtConsecutivoEgreso.Text = string.Format("{0:000000}", this.Interface.getConsecutivoEgresoVacaciones);
                 }
-                else
-                {
-                    MessageBox.Show("El fomulario contiene errores");
-                }
+                centros.Dispose();
+            }
+            else
+            {
+                MessageBox.Show("El fomulario contiene errores");
             }
         }
 

@@ -169,6 +169,7 @@ namespace DevExpress.XtraBars
         private object editValue;
         private int editWidth = 100;
         private bool settingValue;
+        private int updating;
 
         public BarEditItem() { }
 
@@ -179,10 +180,12 @@ namespace DevExpress.XtraBars
         public object EditValue
         {
             get { return editValue; }
-            set { editValue = value; Update(); }
+            set { editValue = value; if (updating == 0) Update(); }
         }
 
-        public void BeginUpdate() { }
+        // Between BeginUpdate and EndUpdate a new EditValue is kept but not shown.
+        public void BeginUpdate() { updating++; }
+        public void EndUpdate() { if (updating > 0) updating--; if (updating == 0) Update(); }
 
         internal override IEnumerable<ToolStripItem> Create(BarItemLink link, bool inMenu)
         {
