@@ -56,7 +56,6 @@ namespace APPClass
         public bool RequiereFechas { get; set; }
         public bool ReajusteSalarial { get; set; }
         public bool Subsistencia { get; set; }
-        /// <summary>Solo se lee: el formulario no lo envía al guardar.</summary>
         public bool VacacionesDisfrutadas { get; set; }
 
         /// <summary>Los fondos parafiscales (columna id) que afecta el concepto cuando AfectaParafiscales.</summary>
@@ -64,7 +63,7 @@ namespace APPClass
 
         /// <summary>
         /// Campos que se guardan. Cada columna de tbl_conceptos se llama como su propiedad
-        /// (PostgreSQL la guarda en minúsculas). VacacionesDisfrutadas no está: solo se lee.
+        /// (PostgreSQL la guarda en minúsculas).
         /// </summary>
         static readonly string[] Campos = {
             "tipo_concepto", "nombre", "alias", "concepto_general", "modulo_id", "posiciones_decimales",
@@ -73,7 +72,7 @@ namespace APPClass
             "es_fondo_solidaridad", "es_salud", "es_pension", "AfectaRetefuente", "AfectaParafiscales",
             "ConceptoProviciona", "bsp", "InteresCesantias", "PrimaNavidad", "fna", "RecargoNocturno",
             "PrimaExtralegal", "PrimaVacaciones", "PrimaAntiguedad", "BonificacionRecreacion", "SLN", "LMA",
-            "APV", "IRL", "IGE", "RequiereFechas", "ReajusteSalarial", "Subsistencia" };
+            "APV", "IRL", "IGE", "RequiereFechas", "ReajusteSalarial", "VacacionesDisfrutadas", "Subsistencia" };
 
         public DataTable getGrupos
         {
@@ -137,7 +136,7 @@ namespace APPClass
             if (dt.Rows.Count == 0)
                 throw new InvalidOperationException("No existe el concepto " + id + ".");
             DataRow r = dt.Rows[0];
-            foreach (string campo in Campos.Concat(new[] { "VacacionesDisfrutadas" }))
+            foreach (string campo in Campos)
             {
                 PropertyInfo pi = GetType().GetProperty(campo);
                 object valor = r[campo.ToLowerInvariant()];

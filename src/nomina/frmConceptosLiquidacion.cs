@@ -195,6 +195,14 @@ namespace Nomina
                     valido = false;
                 }
 
+                //Posiciones Decimales
+                int decimales;
+                if (!int.TryParse(txtDecimales.Text, out decimales))
+                {
+                    dxErrorProvider1.SetError(txtDecimales, "Campo Requerido");
+                    valido = false;
+                }
+
 
                 return valido;
             }
@@ -229,8 +237,7 @@ namespace Nomina
                 concepto.alias = txtConcepto.Text;
                 concepto.concepto_general = chConceptoGeneral.Checked;
                 concepto.modulo_id = int.Parse(seModulo.EditValue.ToString());
-                // int.Parse throws on empty or non-numeric text. Nothing in FormValido checks the
-                // decimals box, so it must hold an integer before saving.
+                // FormValido has already checked that the decimals box holds an integer.
                 concepto.posiciones_decimales = int.Parse(txtDecimales.Text);
                 concepto.factor_salarial = chFactorSalarial.Checked;
                 concepto.afecta_tercero = haytercero;
@@ -281,6 +288,7 @@ namespace Nomina
                 concepto.RequiereFechas = chFechas.Checked;
 
                 concepto.ReajusteSalarial = chReajusteSalarial.Checked;
+                concepto.VacacionesDisfrutadas = chVacacionesDisfutadas.Checked;
                 concepto.Subsistencia = chSubsistencia.Checked;
 
                 if (!ModoEdicion)
@@ -320,6 +328,7 @@ namespace Nomina
                                 concepto.id = iIDConcepto;
                                 concepto.ActualizarConcepto();
                             }
+                            f.Dispose();
                         }
                     }
                 }
@@ -508,11 +517,12 @@ namespace Nomina
                 ModoEdicion = true;
                 lblEdicion.Visible = true;
             }
+            f.Dispose();
         }
 
         /// <summary>
-        /// The three "Digita" checkboxes act like radio buttons. Checking "Ninguno" unticks the
-        /// other two.
+        /// Of the three "Digita" checkboxes, "Ninguno" excludes the other two: checking it unticks
+        /// them, and checking either of them unticks it.
         /// </summary>
         private void rbNinguno_CheckedChanged(object sender, EventArgs e)
         {
@@ -528,7 +538,6 @@ namespace Nomina
             if (rbValor.Checked == true || rbCantidad.Checked == true)
             {
                 rbNinguno.Checked = false;
-                rbValor.Checked = true;
             }
         }
 

@@ -133,9 +133,9 @@ namespace Nomina
                     MessageBox.Show("No se ha encontrado información en éste periodo para el empleado seleccionado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("Parece que hay varios periodos abiertos");
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -11,7 +11,8 @@ namespace Nomina
     public partial class frmHorasExtras : DevExpress.XtraEditors.XtraForm
     {
         NominaEntities ctx = new EntityConnection().enConnection();
-        List<tbl_HorasExtras> lstHoras { get; set; }
+        List<tbl_HorasExtras> lstHoras { get; set; } = new List<tbl_HorasExtras>();
+        System.Drawing.Font fuenteNegrita;
         public frmHorasExtras()
         {
             InitializeComponent();
@@ -27,7 +28,16 @@ namespace Nomina
             seConceptos.Properties.ValueMember = "CODIGO";
             seConceptos.Properties.DisplayMember = "CONCEPTO";
 
-            lblPeriodo.Text = "Año: " + Periodo.anio + " Mes: " + Periodo.mes + " Periodo: " + Periodo.periodo;
+            if (Periodo == null)
+            {
+                // Without an open period there is nothing to load or save hours against.
+                lblPeriodo.Text = "No hay un periodo abierto.";
+                seConceptos.Enabled = false;
+            }
+            else
+            {
+                lblPeriodo.Text = "Año: " + Periodo.anio + " Mes: " + Periodo.mes + " Periodo: " + Periodo.periodo;
+            }
         }
 
         public List<tbl_conceptos> conceptos { get; set; }
@@ -38,13 +48,13 @@ namespace Nomina
         {
             // These rows come from the context and are tracked, so any edit to them is a change to
             // stored entities.
-            lstHoras = ctx.tbl_HorasExtras.Where(w => w.tbl_periodos.cerrado == false && w.conceptoID == ConceptoID).ToList();
+            lstHoras = ctx.tbl_HorasExtras.Where(w => w.periodoID == Periodo.id && w.conceptoID == ConceptoID).ToList();
 
             foreach (tbl_personal persona in
                 ctx.tbl_personal.AsNoTracking().Where(w => w.horas_extras == true).OrderBy(p => p.nombre).ThenBy(p => p.apellido).ToList())
             {
                 // A zero-hour placeholder row is added only for eligible staff who have no stored
-                // row for this concept in the open period.
+                // row for this concept in the working period.
                 if (lstHoras.Where(w => w.codigo == persona.codigo).Count() == 0)
                 {
                     tbl_HorasExtras hora = new tbl_HorasExtras();
@@ -93,7 +103,11 @@ namespace Nomina
             if (e.Column.FieldName == "cantidad" || e.Column.FieldName == "valor")
             {
                 e.Appearance.BackColor = System.Drawing.Color.LightGray;
-                e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold);
+                if (fuenteNegrita == null)
+                {
+                    fuenteNegrita = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold);
+                }
+                e.Appearance.Font = fuenteNegrita;
             }
         }
 

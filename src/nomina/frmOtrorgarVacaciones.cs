@@ -163,8 +163,11 @@ namespace Nomina
         private void btnCalcular_Click(object sender, EventArgs e)
         {
             // numDias has no decimal places, so Value.ToString() yields an integer string that
-            // int.Parse accepts.
-            CalcularVacaciones(Convert.ToDateTime( deFechaInicial.EditValue), int.Parse(numDias.Value.ToString()));
+            // int.Parse accepts. Without a focused employee there is nothing to calculate.
+            if (gvEmpleados.FocusedRowHandle >= 0)
+            {
+                CalcularVacaciones(Convert.ToDateTime( deFechaInicial.EditValue), int.Parse(numDias.Value.ToString()));
+            }
          
         }
 

@@ -38,6 +38,8 @@ namespace Nomina
         {
             int dias = 0;
             int id;
+            // A day typed in the grid reaches the table only when its editor is posted.
+            gvDias.UpdateCurrentRow();
             foreach (System.Data.DataRow item in c.centros.Rows)
             {
                 // An empty or unparsable cell yields zero days instead of an error.

@@ -61,7 +61,17 @@ namespace Nomina
         private void btnFoto_Click(object sender, EventArgs e)
         {
             System.Drawing.Bitmap CopiaVideo = videoSourcePlayer1.GetCurrentVideoFrame();
+            // Before the camera delivers its first frame there is nothing to capture.
+            if (CopiaVideo == null)
+            {
+                return;
+            }
+            System.Drawing.Image anterior = pictureEdit1.Image;
             pictureEdit1.Image = CopiaVideo;
+            if (anterior != null)
+            {
+                anterior.Dispose();
+            }
             // Usar Foto appears only after a capture, so pictureEdit1 holds an image when it runs.
             btnUsar.Visible = true;
         }

@@ -128,6 +128,13 @@ namespace Nomina.Tests
                 formula.AppendText("1.25");
                 Assert.Equal("SALARIO_BASICO / 240 * CANTIDAD * 1.25", formula.Text);
 
+                // Sin posiciones decimales no se guarda: el campo queda marcado y el formulario como estaba.
+                TextEdit decimales = Campo<TextEdit>(f, "txtDecimales");
+                decimales.Text = "";
+                Clic(f, "btnGuardar");
+                Assert.Equal("Campo Requerido", Campo<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(f, "dxErrorProvider1").GetError(decimales));
+                Assert.Equal(0L, Conexion.Escalar("select count(*) from tbl_conceptos"));
+                decimales.Text = "2";
                 Clic(f, "btnGuardar");
                 Assert.Equal("", formula.Text);
             }
@@ -141,6 +148,7 @@ namespace Nomina.Tests
             Assert.Equal(1, r["tipo_concepto"]);
             Assert.True((bool)r["factor_salarial"]);
             Assert.True((bool)r["es_cantidad"]);
+            Assert.Equal(2, r["posiciones_decimales"]);
 
             // La fórmula guardada se evalúa como lo hace frmHorasExtras: 1.200.000 de sueldo y 2 horas dan 12.500.
             string texto = r["formula"].ToString().Replace("SALARIO_BASICO", "1200000").Replace("CANTIDAD", "2");
@@ -167,6 +175,10 @@ namespace Nomina.Tests
 
                 Campo<TextBox>(f, "txtFormula").Text = "SALARIO_BASICO / 240 * CANTIDAD * 0.75";
                 Campo<CheckBox>(f, "chRecargoNocturno").Checked = true;
+                Campo<CheckBox>(f, "chVacacionesDisfutadas").Checked = true;
+                // Valor marcado y desmarcado junto a Cantidad queda sin marcar.
+                Campo<CheckBox>(f, "rbValor").Checked = true;
+                Campo<CheckBox>(f, "rbValor").Checked = false;
                 Clic(f, "btnGuardar");
                 Assert.False(Campo<Label>(f, "lblEdicion").Visible);
             }
@@ -175,7 +187,9 @@ namespace Nomina.Tests
             DataRow r = Concepto(id);
             Assert.Equal("SALARIO_BASICO / 240 * CANTIDAD * 0.75", r["formula"]);
             Assert.True((bool)r["recargonocturno"]);
+            Assert.True((bool)r["vacacionesdisfrutadas"]);
             Assert.True((bool)r["es_cantidad"]);
+            Assert.False((bool)r["es_valor"]);
             Assert.Equal("RECARGO_NOCTURNO", r["nombre"]);
         }
 
@@ -257,7 +271,7 @@ namespace Nomina.Tests
             c.ActualizarConcepto();
             Assert.Equal(0L, Conexion.Escalar(sql, new NpgsqlParameter("id", c.id)));
 
-            // Abrir lee lo guardado, también la marca que el formulario nunca escribe.
+            // Abrir lee lo guardado.
             ConceptosLiquidacion d = new ConceptosLiquidacion { id = c.id };
             d.AbrirConcepto();
             Assert.False(d.AfectaParafiscales);

@@ -175,8 +175,14 @@ namespace Nomina.Tests
 
             Func<Exception> error = AlAbrir<frmPhoto>(p =>
             {
-                Clic(p, "btnIniciar");
                 VideoSourcePlayer video = Control<VideoSourcePlayer>(p, "videoSourcePlayer1");
+                // A capture before the first frame (held back by the player's lock) leaves no photo to use.
+                lock (Campo<object>(video, "sync"))
+                {
+                    Clic(p, "btnIniciar");
+                    Clic(p, "btnFoto");
+                }
+                Clic(p, "btnUsar");
                 Stopwatch reloj = Stopwatch.StartNew();
                 while (video.GetCurrentVideoFrame() == null && reloj.ElapsedMilliseconds < 5000)
                 {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Nomina.Tests
 {
-    /// <summary>Periodos, novedades, novedad en lote, periocidad y horas extras (issue [novedades]).</summary>
+    /// <summary>Periodos, novedades, novedad en lote, periocidad, horas extras y días por centro (issue [novedades]).</summary>
     public class NovedadesTests
     {
         static readonly string[] Codigos = { "2010", "2020", "2030" };
@@ -248,6 +248,51 @@ namespace Nomina.Tests
                 Boton(f, "btnGuardar").PerformClick();
                 Assert.Null(Movimiento("2010", "NOV HORA EXTRA"));
                 Assert.Equal(96000, Movimiento("2010", "NOV SALUD"));
+            }
+        }
+
+        [Fact]
+        public void HorasExtrasSoloDelPeriodoDeTrabajoYSinPeriodoAbiertoNada()
+        {
+            int abril = Entero("insert into tbl_periodos (anio, mes, periodo, cerrado, fecha_inicial, fecha_final) " +
+                "values (2030, 4, 1, false, '2030-04-01', '2030-04-30') returning id");
+            using (frmHorasExtras f = new frmHorasExtras())
+            {
+                f.Show();
+                // Hours stored in the other open period are not this period's.
+                int otro = Control<Control>(f, "lblPeriodo").Text.Contains("Mes: 3") ? abril : periodo;
+                Conexion.Ejecutar("insert into tbl_horasextras (periodoid, codigo, conceptoid, sueldo, cantidad, valor) values (@p, '2010', @c, 2400000, 4, 50000)",
+                    new NpgsqlParameter("p", otro), new NpgsqlParameter("c", horaExtra));
+                Elegir(Control<ComboBox>(f, "seConceptos"), "NOV HORA EXTRA");
+                DataGridView dgv = Grilla(f, "gridHorasExtras");
+                Assert.Equal(0m, Convert.ToDecimal(dgv["Cantidad", FilaDe(dgv, "codigo", "2010")].Value));
+            }
+
+            Conexion.Ejecutar("update tbl_periodos set cerrado = true");
+            using (frmHorasExtras f = new frmHorasExtras())
+            {
+                f.Show();
+                Assert.Equal("No hay un periodo abierto.", Control<Control>(f, "lblPeriodo").Text);
+                Assert.False(Control<ComboBox>(f, "seConceptos").Enabled);
+                Boton(f, "btnGuardar").PerformClick();
+            }
+            Assert.Equal(1, Entero("select count(*) from tbl_horasextras"));
+        }
+
+        [Fact]
+        public void DiasPorCentroTomanLaCeldaQueSeEstaEditando()
+        {
+            Conexion.Ejecutar("delete from tbl_centros_costo where nombre = 'CENTRO DIAS'");
+            int centro = Entero("insert into tbl_centros_costo (nombre) values ('CENTRO DIAS') returning id");
+            using (frmPersonalizarDias f = new frmPersonalizarDias(30))
+            {
+                f.Show();
+                DataGridView dgv = Grilla(f, "gridDias");
+                dgv.CurrentCell = dgv["numdias", FilaDe(dgv, "nombre", "CENTRO DIAS")];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "12";
+                Clic(f, "bntAceptar");
+                Assert.Equal(12, f.CentroDias[centro]);
             }
         }
 
