@@ -174,7 +174,9 @@ namespace Nomina.Tests
                 Assert.Equal(new[] { N(1820000), N(1920000) }, vista["neto"]);
                 Assert.Equal(new[] { N(3740000) }, vista["netoGeneral"]);
 
-                // El informe lineal: una fila por empleado con 60 días y el neto, y la fila de totales.
+                // El informe lineal: una fila por empleado con 60 días y el neto, y la fila de totales; un sueldo con
+                // centavos se muestra en pesos.
+                Conexion.Ejecutar("update tbl_personal set sueldo = 1000000.40 where codigo = '8101'");
                 Campo<CheckEdit>(f, "chLineal").Checked = true;
                 Assert.Empty(Pulsar(f, "btnGenerar"));
                 string[] celdas = Vista()["xrContent"].ToArray();
@@ -187,48 +189,55 @@ namespace Nomina.Tests
             }
         }
 
-        [Fact]
-        public void ExcelDeLaNominaDiscriminadaLlevaLosMovimientosDeCadaEmpleadoYPeriodo()
+        /// <summary>Exporta a Excel como el usuario (el diálogo de guardar de Mono recibe la ruta); devuelve los títulos de los mensajes.</summary>
+        static List<string> Exportar(frmDevengosDeducidos f, string archivo)
         {
-            string archivo = Path.Combine(Path.GetTempPath(), "infa-" + Guid.NewGuid().ToString("N") + ".xlsx");
             SynchronizationContext anterior = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             try
             {
-                using (frmDevengosDeducidos f = DevengosDeducidos())
+                bool guardado = false;
+                List<string> mensajes = new List<string>();
+                using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
+                using (Contestar(mensajes))
                 {
-                    // El diálogo de guardar (el de Mono) recibe la ruta del archivo.
-                    bool guardado = false;
-                    List<string> mensajes = new List<string>();
-                    using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
-                    using (Contestar(mensajes))
+                    t.Tick += (s, e) =>
                     {
-                        t.Tick += (s, e) =>
-                        {
-                            Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && Todos(x).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Save"));
-                            if (d == null || guardado)
-                                return;
-                            guardado = true;
-                            Todos(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = archivo;
-                            Todos(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-                        };
-                        t.Start();
-                        Clic(f, "btnReporteExcel");
-                        Stopwatch reloj = Stopwatch.StartNew();
-                        while (!mensajes.Contains("Proceso Finalizado") && reloj.Elapsed.TotalSeconds < 60)
-                        {
-                            Application.DoEvents();
-                            Thread.Sleep(20);
-                        }
+                        Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && Todos(x).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Save"));
+                        if (d == null || guardado)
+                            return;
+                        guardado = true;
+                        Todos(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = archivo;
+                        Todos(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                    };
+                    t.Start();
+                    Clic(f, "btnReporteExcel");
+                    Stopwatch reloj = Stopwatch.StartNew();
+                    while (mensajes.Count == 0 && reloj.Elapsed.TotalSeconds < 60)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
                     }
-                    Assert.True(guardado);
-                    Assert.Equal(new[] { "Proceso Finalizado" }, mensajes);
-                    Assert.Equal("Porcentaje Completado: 100%", Campo<ToolStripStatusLabel>(f, "lblPorcentaje").Text);
                 }
+                Assert.True(guardado);
+                return mensajes;
             }
             finally
             {
                 SynchronizationContext.SetSynchronizationContext(anterior);
+            }
+        }
+
+        [Fact]
+        public void ExcelDeLaNominaDiscriminadaLlevaLosMovimientosDeCadaEmpleadoYPeriodo()
+        {
+            string archivo = Path.Combine(Path.GetTempPath(), "infa-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (frmDevengosDeducidos f = DevengosDeducidos())
+            {
+                Assert.Equal(new[] { "Proceso Finalizado" }, Exportar(f, archivo));
+                Assert.Equal("Porcentaje Completado: 100%", Campo<ToolStripStatusLabel>(f, "lblPorcentaje").Text);
+                // Un nombre .xls (el Excel de antes) no se puede escribir: se dice el error y no se ofrece abrir nada.
+                Assert.Equal(new[] { "Error" }, Exportar(f, Path.ChangeExtension(archivo, ".xls")));
             }
 
             using (XLWorkbook libro = new XLWorkbook(archivo))
@@ -245,6 +254,18 @@ namespace Nomina.Tests
                 Assert.Equal(new object[] { "TOTALES", "", "", 3000000d, 4000000d, 4000000d, 160000d, 100000d, 260000d, 3740000d }, fila(5));
             }
             File.Delete(archivo);
+        }
+
+        [Fact]
+        public void SinTodosLosCentrosVuelvenLosPeriodosDelCentroElegido()
+        {
+            using (frmDevengosDeducidos f = DevengosDeducidos())
+            {
+                Campo<CheckEdit>(f, "chCentros").Checked = true;
+                Campo<CheckEdit>(f, "chCentros").Checked = false;
+                System.Data.DataTable periodos = (System.Data.DataTable)Campo<GridControl>(f, "gridPeriodos").DataSource;
+                Assert.Equal(new[] { febrero, enero }, periodos.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["id"])));
+            }
         }
 
         [Fact]

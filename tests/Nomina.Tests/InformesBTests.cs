@@ -145,6 +145,22 @@ namespace Nomina.Tests
         }
 
         [Fact]
+        public void SeguridadSocialSinPeriodosPideElPeriodo()
+        {
+            using (frmInformeSS f = new frmInformeSS())
+            {
+                f.Show();
+                GridControl grid = Campo<GridControl>(f, "gridPeriodos");
+                grid.DataSource = ((System.Data.DataTable)grid.DataSource).Clone();
+                Func<string> aviso = Responder();
+                Exception error = Record.Exception(() => Clic(f, "btnGenerar"));
+                Assert.Equal("Mensaje", aviso());
+                Assert.Null(error);
+            }
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), x => x.GetType().Name == "PreviewWindow");
+        }
+
+        [Fact]
         public void TotalNominaDelPeriodoSoloDeLosCentrosElegidos()
         {
             using (frmInformeTotalNomina f = new frmInformeTotalNomina())

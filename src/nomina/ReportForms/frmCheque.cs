@@ -28,10 +28,10 @@ namespace Nomina.ReportForms {
         }
 
         private void btnImprimir_Click(object sender, EventArgs e) {
-            // The date is parsed from the editor's displayed text using the current culture, so
-            // its display format must stay readable by Convert.ToDateTime.
+            // The date is the editor's value, not its displayed text; a cleared editor (null)
+            // gives DateTime.MinValue instead of a text that cannot be parsed.
             Reportes.rptCheque rpt = new Reportes.rptCheque {
-                DataSource = new cheque(this.Codigos, Convert.ToDateTime(this.FechaCheque.Text), this.txtLeyenda.Text).getCheque
+                DataSource = new cheque(this.Codigos, Convert.ToDateTime(this.FechaCheque.EditValue), this.txtLeyenda.Text).getCheque
             };
             rpt.CreateDocument();
             ReportPrintTool printTool = new ReportPrintTool(rpt);

@@ -61,28 +61,31 @@ namespace Nomina.ReportForms
         }
         private void GenerarReporte()
         {
-            // Any exception from the dialog, the data query or the preview lands in the catch, so
-            // every failure shows the same "not enough parameters" message.
+            // Any exception from the dialog, the data query or the preview lands in the catch:
+            // missing periods, concepts or centres (ArgumentException from getConceptosXPeriodo)
+            // show the "not enough parameters" message, any other failure its own message.
             try
             {
                 // The wait form stays up while frmLiquidarCentros runs modally; both branches must
                 // close it, or it is left open.
                 splashScreenManager1.ShowWaitForm();
                 rptConceptoPeriodo Reporte = new rptConceptoPeriodo();
-                frmLiquidarCentros frmLiquidarCentros = new frmLiquidarCentros();
-                frmLiquidarCentros.ShowDialog();
-                // Periods go first and concepts second; the argument order must match
-                // getConceptosXPeriodo. Centros is read after the dialog closes, whatever button
-                // closed it.
-                Reporte.DataSource = new APPClass.Deducciones().getConceptosXPeriodo(getPeriodos(), getConceptos(), frmLiquidarCentros.Centros);
+                using (frmLiquidarCentros frmLiquidarCentros = new frmLiquidarCentros())
+                {
+                    frmLiquidarCentros.ShowDialog();
+                    // Periods go first and concepts second; the argument order must match
+                    // getConceptosXPeriodo. Centros is read after the dialog closes, whatever button
+                    // closed it.
+                    Reporte.DataSource = new APPClass.Deducciones().getConceptosXPeriodo(getPeriodos(), getConceptos(), frmLiquidarCentros.Centros);
+                }
                 Reporte.CreateDocument();
                 new ReportPrintTool(Reporte).ShowPreview();
                 splashScreenManager1.CloseWaitForm();
             }
-            catch
+            catch (Exception ex)
             {
                 splashScreenManager1.CloseWaitForm();
-                MessageBox.Show("No ha seleccionado parámetros suficientes para generar el reporte", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(ex is ArgumentException ? "No ha seleccionado parámetros suficientes para generar el reporte" : ex.Message, "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
         private void btnGenerar_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)

@@ -48,13 +48,14 @@ namespace Nomina.ReportForms
 
         /// <summary>
         /// With all centres checked the centre lookup is disabled and periods load with centre 0;
-        /// the employee grid keeps whatever the last chosen centre loaded.
+        /// unchecked, they load again for the chosen centre (centre 0 while none is chosen). The
+        /// employee grid keeps whatever the last chosen centre loaded.
         /// </summary>
         private void chCentros_CheckedChanged(object sender, EventArgs e)
         {
             
             seCentros.Enabled = !chCentros.Checked;
-            gridPeriodos.DataSource = new Periodos().getPeriodosByCentro(0);
+            gridPeriodos.DataSource = new Periodos().getPeriodosByCentro(chCentros.Checked || seCentros.EditValue == null ? 0 : int.Parse(seCentros.EditValue.ToString()));
         }
 
         private void btnCancelar_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
@@ -189,9 +190,6 @@ namespace Nomina.ReportForms
 
         private void btnReporteExcel_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            // Both checks re-run FormValido, so the selection lists are rebuilt and a
-            // missing-selection message can show twice before the dialog opens.
-            if (this.FormValido)
             if (this.FormValido)
             {
                 sf = new SaveFileDialog();
@@ -232,14 +230,14 @@ namespace Nomina.ReportForms
         }
 
         /// <summary>
-        /// Also runs when the export throws; e.Error is not checked, so the prompt appears either
-        /// way.
+        /// Also runs when the export throws; then its error is shown and no file is offered.
         /// </summary>
         private void FinReporte(object sender, RunWorkerCompletedEventArgs e)
         {
             
-           
-            if (MessageBox.Show("¿Desea Abrir el archivo generado?", "Proceso Finalizado", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else if (MessageBox.Show("¿Desea Abrir el archivo generado?", "Proceso Finalizado", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 System.Diagnostics.Process.Start(this.sf.FileName);
             }

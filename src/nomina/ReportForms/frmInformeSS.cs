@@ -163,9 +163,13 @@ namespace Nomina.ReportForms
 
         private void btnGenerar_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            // Every value is read from the focused row and passed through ToString, so with an
-            // empty grid or no focused row the call yields null and this throws before any report
-            // is built.
+            // Every value is read from the focused row and passed through ToString, so an empty
+            // grid or no focused row is turned away first.
+            if (this.gvPeriodos.FocusedRowHandle < 0)
+            {
+                XtraMessageBox.Show("Seleccione Periodo", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             DateTime fechaInicial = Convert.ToDateTime(this.gvPeriodos.GetFocusedRowCellValue("fecha_inicial").ToString());
             DateTime fechaFinal = Convert.ToDateTime(this.gvPeriodos.GetFocusedRowCellValue("fecha_final").ToString());
             // The id is parsed to int only to be turned back into a string for the data query, so

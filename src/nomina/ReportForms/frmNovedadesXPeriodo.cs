@@ -60,10 +60,15 @@ namespace Nomina.ReportForms
             if (sPeriodos != "" && sConceptos != "")
             {
                 //Solicitar Centro
-                frmLiquidarCentros f = new frmLiquidarCentros("Seleccione Centro");
-                f.ShowDialog();
-                //Mostrar informe segun los parametros
-                DataSet dsNovedades = new Novedades().getReporteNovedades(sPeriodos, sConceptos, f.Centros);
+                DataSet dsNovedades;
+                using (frmLiquidarCentros f = new frmLiquidarCentros("Seleccione Centro"))
+                {
+                    f.ShowDialog();
+                    // Closed without choosing a centre: nothing is asked of the data.
+                    if (f.Centros == "") return;
+                    //Mostrar informe segun los parametros
+                    dsNovedades = new Novedades().getReporteNovedades(sPeriodos, sConceptos, f.Centros);
+                }
                 // Either result table being empty is treated as no data, even if the other has
                 // rows.
                 if (dsNovedades.Tables["NovedadesXEmpleado"].Rows.Count == 0 || dsNovedades.Tables["NovedadesAcumulado"].Rows.Count == 0)

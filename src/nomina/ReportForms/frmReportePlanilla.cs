@@ -104,10 +104,16 @@ namespace Nomina.ReportForms
             // The quoted, comma-joined period list and the switch values were captured on the UI
             // thread in btnGenerar_ItemClick before the worker started.
             APPClass.Planilla Planilla = new APPClass.Planilla(sPeriodos, Devengados, Deducidos);
-            for (int i = 0; i < gvPeriodos.SelectedRowsCount; i++)
+            // The grid belongs to the UI thread, so the selected ids are read there; negative
+            // handles are group rows and carry no id.
+            this.Invoke((System.Windows.Forms.MethodInvoker)delegate
             {
-                SelectedIDPeriodos.Add(gvPeriodos.GetRowCellValue(gvPeriodos.GetSelectedRows()[i], "id").ToString());
-            }
+                for (int i = 0; i < gvPeriodos.SelectedRowsCount; i++)
+                {
+                    if (gvPeriodos.GetSelectedRows()[i] >= 0)
+                        SelectedIDPeriodos.Add(gvPeriodos.GetRowCellValue(gvPeriodos.GetSelectedRows()[i], "id").ToString());
+                }
+            });
 
             Planilla.GenerarArchivo(sPath, SelectedIDPeriodos, bw);
 

@@ -48,13 +48,17 @@ namespace Nomina.ReportForms
                 // order, so non-adjacent periods also cover the days between them.
                 Nomina.Reportes.rptTerceros report = new Nomina.Reportes.rptTerceros(Fechas.Min(), Fechas.Max());
 
-                // Centros is read only after this dialog closes.
-                frmLiquidarCentros frmCentros = new frmLiquidarCentros();
-                frmCentros.ShowDialog();
+                // Centros is read only after this dialog closes; closed without a centre, no
+                // report is made.
+                using (frmLiquidarCentros frmCentros = new frmLiquidarCentros())
+                {
+                    frmCentros.ShowDialog();
+                    if (frmCentros.Centros == "") return;
 
-                APPClass.Novedades novedades = new APPClass.Novedades();
+                    APPClass.Novedades novedades = new APPClass.Novedades();
 
-                report.DataSource = novedades.dsReporteTerceros(Periodos, frmCentros.Centros);
+                    report.DataSource = novedades.dsReporteTerceros(Periodos, frmCentros.Centros);
+                }
                 report.CreateDocument();
                 new DevExpress.XtraReports.UI.ReportPrintTool(report).ShowPreview();
 

@@ -78,9 +78,10 @@ namespace Nomina.ReportForms
             cmbMes.Properties.DataSource = (new APPClass.Periodos()).getMesesByAnio(Convert.ToInt16(_anio));
             cmbMes.Properties.ValueMember = "mes";
             cmbMes.Properties.DisplayMember = "nombre_mes";
-            // Selects the month whose mes equals the row count; with months numbered 1 to 7 this
-            // is month 7, the latest.
-            cmbMes.EditValue = (cmbMes.Properties.DataSource as DataTable).Rows.Count;
+            // Selects the latest month: the months come in order, so it is the last row (0 when
+            // the year has none).
+            DataTable meses = cmbMes.Properties.DataSource as DataTable;
+            cmbMes.EditValue = meses.Rows.Count == 0 ? 0 : meses.Rows[meses.Rows.Count - 1]["mes"];
         }
 
         private void cmbMesInicial_EditValueChanged(object sender, EventArgs e)

@@ -120,9 +120,10 @@ namespace Nomina.Reportes
                     {
                         string cadena = row[column.ColumnName].ToString();
                         // A concept the employee has no movement for is left as DBNull, which
-                        // prints as an empty string. It is shown as 0.
+                        // prints as an empty string. It is shown as 0. Money may carry decimals
+                        // (a salary of 1.500.000,40), so the text is read as a double.
                         if (cadena == "") cadena = "0";                        
-                        cadena = string.Format("{0:n0}", int.Parse(cadena));
+                        cadena = string.Format("{0:n0}", double.Parse(cadena));
                         sHtmlTable += "<td style='border: 1px solid black; text-align:right;'>" + cadena + "</td>\n";
                         nCont++;
                     }
@@ -147,8 +148,8 @@ namespace Nomina.Reportes
                 {
                     try
                     {
-                        // Compute("sum") fails on columns whose type can't be summed, such as
-                        // string-typed concept columns. The catch adds the cells by parsing each
+                        // Compute("sum") fails on a column whose type can't be summed (the amount
+                        // columns are all numeric). The catch adds the cells by parsing each
                         // one instead, counting unparsable or empty cells as 0. For example, cells
                         // "100", "" and "250" give 350.
                         Object sum = table.Compute("sum([" + column.ColumnName + "])", null);
@@ -195,9 +196,9 @@ namespace Nomina.Reportes
                 
                 try
                 {
-                    // The column takes the runtime type of the concept value, not of the amount.
-                    // Amounts written later are converted to double before assignment.
-                    System.Type tipo_conceptos = dr["concepto"].GetType();
+                    // The column holds the amount, a double like the totals, whatever the type
+                    // of the concept's name.
+                    System.Type tipo_conceptos = typeof(double);
            
                     string nombre_conceptos = dr["concepto"].ToString();
                     // The basic-salary concept is shown as "SUELDO". The per-employee lookup below
@@ -222,7 +223,7 @@ namespace Nomina.Reportes
                 
                 try
                 {
-                    System.Type tipo_conceptos = dr["concepto"].GetType();                    
+                    System.Type tipo_conceptos = typeof(double);                    
                     string nombre_conceptos = dr["concepto"].ToString();
                     // A concept that appears both as an earning and as a deduction already has a
                     // column and is skipped here. Its deduction amount then lands in the same
@@ -295,7 +296,8 @@ namespace Nomina.Reportes
                 tabla_nueva.Rows.Add(nueva_columna);
                 nro++;
             }
-            int suma_dias=int.Parse(tabla_nueva.Compute("sum(dias)", null).ToString());
+            // With no employee rows the sum is DBNull; no day was worked.
+            int suma_dias=tabla_nueva.Rows.Count == 0 ? 0 : int.Parse(tabla_nueva.Compute("sum(dias)", null).ToString());
             // The column was added as "DIAS"; the column collection's name lookup ignores case, so
             // this drops it when nobody worked any day in the period. Removing it shifts every
             // later column one position left in Detail_BeforePrint.
