@@ -128,9 +128,10 @@ namespace ServicioNomina
             int b = (tipo ?? "").IndexOf("boundary=");
             if (b < 0)
                 return campos;
-            if (cuerpo.Trim() != "" && !cuerpo.TrimEnd().EndsWith("--" + tipo.Substring(b + 9).Trim('"') + "--"))
+            string delimitador = "--" + tipo.Substring(b + 9).Trim('"');
+            if (cuerpo.Trim() != "" && !cuerpo.TrimEnd().EndsWith(delimitador + "--"))
                 return null;
-            foreach (string parte in cuerpo.Split(new[] { "--" + tipo.Substring(b + 9).Trim('"') }, StringSplitOptions.None))
+            foreach (string parte in cuerpo.Split(new[] { delimitador }, StringSplitOptions.None))
             {
                 int n = parte.IndexOf("name=\""), v = parte.IndexOf("\r\n\r\n");
                 if (n < 0 || v < 0)
