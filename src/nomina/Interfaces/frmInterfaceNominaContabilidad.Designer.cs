@@ -29,7 +29,7 @@ namespace Nomina.Interfaces
             this.chPagoTerceros = new System.Windows.Forms.CheckBox();
             this.chNIIF = new System.Windows.Forms.CheckBox();
             this.chPresupuesto = new System.Windows.Forms.CheckBox();
-            this.gGriro = new DevExpress.XtraEditors.GroupControl();
+            this.gGiro = new DevExpress.XtraEditors.GroupControl();
             this.deFechaSalud = new DevExpress.XtraEditors.DateEdit();
             this.label5 = new System.Windows.Forms.Label();
             this.chAgruparT = new System.Windows.Forms.CheckBox();
@@ -58,8 +58,8 @@ namespace Nomina.Interfaces
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
             this.splitContainerControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.navBarControl1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gGriro)).BeginInit();
-            this.gGriro.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gGiro)).BeginInit();
+            this.gGiro.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.deFechaSalud.Properties.CalendarTimeProperties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.deFechaSalud.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.deFechaEgreso.Properties.CalendarTimeProperties)).BeginInit();
@@ -88,7 +88,7 @@ namespace Nomina.Interfaces
             this.splitContainerControl1.Panel2.Controls.Add(this.chPagoTerceros);
             this.splitContainerControl1.Panel2.Controls.Add(this.chNIIF);
             this.splitContainerControl1.Panel2.Controls.Add(this.chPresupuesto);
-            this.splitContainerControl1.Panel2.Controls.Add(this.gGriro);
+            this.splitContainerControl1.Panel2.Controls.Add(this.gGiro);
             this.splitContainerControl1.Panel2.Controls.Add(this.groupControl2);
             this.splitContainerControl1.Panel2.Controls.Add(this.groupControl1);
             this.splitContainerControl1.Panel2.Text = "Panel2";
@@ -176,21 +176,21 @@ namespace Nomina.Interfaces
             this.chPresupuesto.Text = "Integrar Presupuesto";
             this.chPresupuesto.UseVisualStyleBackColor = true;
             // 
-            // gGriro
+            // gGiro
             // 
-            this.gGriro.Controls.Add(this.deFechaSalud);
-            this.gGriro.Controls.Add(this.label5);
-            this.gGriro.Controls.Add(this.chAgruparT);
-            this.gGriro.Controls.Add(this.deFechaEgreso);
-            this.gGriro.Controls.Add(this.txtConsecutivoEgreso);
-            this.gGriro.Controls.Add(this.label3);
-            this.gGriro.Controls.Add(this.label4);
-            this.gGriro.Controls.Add(this.chGenerarEgreso);
-            this.gGriro.Location = new System.Drawing.Point(261, 296);
-            this.gGriro.Name = "gGriro";
-            this.gGriro.Size = new System.Drawing.Size(401, 100);
-            this.gGriro.TabIndex = 6;
-            this.gGriro.Text = "Giro";
+            this.gGiro.Controls.Add(this.deFechaSalud);
+            this.gGiro.Controls.Add(this.label5);
+            this.gGiro.Controls.Add(this.chAgruparT);
+            this.gGiro.Controls.Add(this.deFechaEgreso);
+            this.gGiro.Controls.Add(this.txtConsecutivoEgreso);
+            this.gGiro.Controls.Add(this.label3);
+            this.gGiro.Controls.Add(this.label4);
+            this.gGiro.Controls.Add(this.chGenerarEgreso);
+            this.gGiro.Location = new System.Drawing.Point(261, 296);
+            this.gGiro.Name = "gGiro";
+            this.gGiro.Size = new System.Drawing.Size(401, 100);
+            this.gGiro.TabIndex = 6;
+            this.gGiro.Text = "Giro";
             // 
             // deFechaSalud
             // 
@@ -464,9 +464,9 @@ namespace Nomina.Interfaces
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
             this.splitContainerControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.navBarControl1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gGriro)).EndInit();
-            this.gGriro.ResumeLayout(false);
-            this.gGriro.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gGiro)).EndInit();
+            this.gGiro.ResumeLayout(false);
+            this.gGiro.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.deFechaSalud.Properties.CalendarTimeProperties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.deFechaSalud.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.deFechaEgreso.Properties.CalendarTimeProperties)).EndInit();
@@ -490,7 +490,7 @@ namespace Nomina.Interfaces
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
         private DevExpress.XtraNavBar.NavBarControl navBarControl1;
         private DevExpress.XtraNavBar.NavBarGroup navBarGroup1;
-        private DevExpress.XtraEditors.GroupControl gGriro;
+        private DevExpress.XtraEditors.GroupControl gGiro;
         private DevExpress.XtraEditors.DateEdit deFechaEgreso;
         private DevExpress.XtraEditors.TextEdit txtConsecutivoEgreso;
         private System.Windows.Forms.Label label3;
