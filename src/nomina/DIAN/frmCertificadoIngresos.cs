@@ -359,8 +359,7 @@ namespace Nomina.DIAN
         {
             this.tipo = Formato;
             this.FillListEmpleados();
-            object value = this.btnPeriodo.EditValue;
-            if (this.ListEmpleados.Count <= 0 || value == null)
+            if (this.ListEmpleados.Count <= 0 || this.btnPeriodo.EditValue == null)
             {
                 return;
             }

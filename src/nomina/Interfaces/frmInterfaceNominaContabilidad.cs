@@ -162,7 +162,7 @@ namespace Nomina.Interfaces
         {
             try
             {
-                int n = System.Int32.Parse(consecutivo.ToString());
+                System.Int32.Parse(consecutivo.ToString());
                 return true;
             }
             catch
@@ -177,10 +177,7 @@ namespace Nomina.Interfaces
         /// </summary>
         private void deFechaEgreso_EditValueChanged(object sender, EventArgs e)
         {
-            Object fecha = deFechaSalud.EditValue;
-            Object egreso = deFechaEgreso.EditValue;
-            
-            if(fecha == null && egreso != null)
+            if(deFechaSalud.EditValue == null && deFechaEgreso.EditValue != null)
             {
                 deFechaSalud.EditValue = deFechaEgreso.EditValue;
             }
