@@ -426,11 +426,8 @@ namespace nomina
 var client = new RestClient(url);
 var request = new RestRequest(Method.POST);
 request.AddHeader("accept", "application/json");
-string toke = token;
     // The header value starts with a space followed by "Bearer ". The token is inserted unchanged.
-    string tokeWithBearer = " Bearer " + toke;
-request.AddHeader("authorization", tokeWithBearer);
-string postdata = "------WebKitFormBoundary7MA4YWxkTrZu0gW\r\nContent-Disposition: form-data; name=\"documento_obligado\"\r\n\r\ndocumentoobligado\r\n------WebKitFormBoundary7MA4YWxkTrZu0gW\r\nContent-Disposition: form-data; name=\"data\"\r\n\r\nfactura\r\n------WebKitFormBoundary7MA4YWxkTrZu0gW--".Replace("factura", json).Replace("documentoobligado",documento_obligado);
+request.AddHeader("authorization", " Bearer " + token);
             if (testid == "")
             {
                 // The body is a hand-written multipart form. The first argument is the content

@@ -25,7 +25,6 @@ namespace nomina
             request.AddHeader("authorization", " Bearer " + token);
             // Both placeholder names are replaced in order, so a JSON document containing the text
             // "documentoobligado" would have it replaced by the issuer's document number too.
-            string cuerpo = "------WebKitFormBoundary7MA4YWxkTrZu0gW\r\nContent-Disposition: form-data; name=\"documento_obligado\"\r\n\r\ndocumentoobligado\r\n------WebKitFormBoundary7MA4YWxkTrZu0gW\r\nContent-Disposition: form-data; name=\"data\"\r\n\r\nfactura\r\n------WebKitFormBoundary7MA4YWxkTrZu0gW--".Replace("factura", json).Replace("documentoobligado", documento_obligado);
             // Only an empty testid leaves out the testSetId part; any other value, including
             // whitespace, is sent as the test set.
             if (testid == "")

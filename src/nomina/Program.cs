@@ -87,8 +87,7 @@ namespace nomina
                         {
                             if (arri[i] != "")
                             {
-                                Image image = null;
-                                image = Image.GetInstance(arri[i]);
+                                Image image = Image.GetInstance(arri[i]);
                                 // Every image is drawn at half its natural size.
                                 image.ScalePercent(50.0f);
                                 image.SetAbsolutePosition(Convert.ToInt32(arrix[i]), Convert.ToInt32(arriy[i]));
