@@ -19,7 +19,7 @@ namespace nomina
         {
             // Only ever holds the return value of Enviar; the empty initial value is never
             // returned, because any failure before the call throws instead.
-            string repsa = "";
+            string respuesta = "";
             // Every file is required: File.ReadAllText throws FileNotFoundException or
             // DirectoryNotFoundException when one is absent, and the method stops at the first
             // missing file without calling Enviar. An empty file yields an empty string and is
@@ -103,7 +103,7 @@ namespace nomina
             // Arguments are positional and must stay in exactly this order to match Enviar's
             // parameter list; all are strings, so swapping two of them still compiles and silently
             // sends a value in the wrong field.
-            repsa = Enviar(url, token, documento_obligado, testid, generalidades, encabezado, nota, cambio_de_moneda,
+            respuesta = Enviar(url, token, documento_obligado, testid, generalidades, encabezado, nota, cambio_de_moneda,
                 informacion_trabajador, nombre, contrato, pago, cuenta_bancaria, basico, auxilio_transporte, viaticos,
                 horas_extra_diurna, horas_extra_nocturna, horas_recargo_nocturno, horas_extra_diurna_dominical_festivo,
                 horas_recargo_diurno_dominical_festivo, horas_extra_nocturna_dominical_festivo,
@@ -116,7 +116,7 @@ namespace nomina
                 reintegrod, deuda, valor_nomina, novedad);
             // Returns Enviar's answer as is; exceptions from Enviar propagate to the caller
             // uncaught.
-            return repsa;
+            return respuesta;
         }
     }
 }

@@ -58,10 +58,10 @@ namespace nomina
 
       public string rfilekey(string path)
       {
-         string contend = "";
+         string contenido = "";
          try
          {
-            contend = File.ReadAllText(path);
+            contenido = File.ReadAllText(path);
          }
          catch (Exception ex)
          {
@@ -70,13 +70,13 @@ namespace nomina
                sw.WriteLine(ex);
             }
          }
-         return contend;
+         return contenido;
 
       }
 
       public string Wfilekey(string path, string encrip)
       {
-         string respose = "";
+         string respuesta = "";
          try
          {
             using (StreamWriter sw = File.CreateText(path))
@@ -84,7 +84,7 @@ namespace nomina
 
                sw.WriteLine(encrip);
             }
-            respose = "Archivo Creado";
+            respuesta = "Archivo Creado";
 
          }
          catch (Exception ex)
@@ -95,7 +95,7 @@ namespace nomina
                sw.WriteLine(ex);
             }
          }
-         return respose;
+         return respuesta;
 
       }
 

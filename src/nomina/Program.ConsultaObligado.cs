@@ -21,8 +21,8 @@ namespace nomina {
             // must match the one in the content-type header, parts are split by CRLF, and the
             // closing boundary ends in "--".
             request.AddParameter("multipart/form-data; boundary=----WebKitFormBoundary7MA4YWxkTrZu0gW", "------WebKitFormBoundary7MA4YWxkTrZu0gW\r\nContent-Disposition: form-data; name=\"documento_obligado\"\r\n\r\nNIT\r\n------WebKitFormBoundary7MA4YWxkTrZu0gW\r\nContent-Disposition: form-data; name=\"usuario\"\r\n\r\nNIT\r\n------WebKitFormBoundary7MA4YWxkTrZu0gW\r\nContent-Disposition: form-data; name=\"contrasena\"\r\n\r\nPASSWORD\r\n------WebKitFormBoundary7MA4YWxkTrZu0gW--".Replace("NIT", obligado).Replace("PASSWORD", pass), ParameterType.RequestBody);
-            IRestResponse respply = client.Execute(request);
-            retorno = respply.Content.ToString();
+            IRestResponse response = client.Execute(request);
+            retorno = response.Content.ToString();
             return retorno;
         }
         /// <summary>
@@ -41,8 +41,8 @@ namespace nomina {
             // The uniqid value is inserted as is, so it must not contain CRLF or the boundary
             // text, or the form would split into extra parts.
             request.AddParameter("multipart/form-data; boundary=----WebKitFormBoundary7MA4YWxkTrZu0gW", "------WebKitFormBoundary7MA4YWxkTrZu0gW\r\nContent-Disposition: form-data; name=\"uniqid\"\r\n\r\nIDENTIFICACION\r\n------WebKitFormBoundary7MA4YWxkTrZu0gW--".Replace("IDENTIFICACION", identificacion), ParameterType.RequestBody);
-            IRestResponse respply = client.Execute(request);
-            retorno = respply.Content.ToString();
+            IRestResponse response = client.Execute(request);
+            retorno = response.Content.ToString();
             return retorno;
         }
     }

@@ -36,11 +36,11 @@ namespace nomina
                 // segment, such as one left by a trailing '|', reaches subElement[1] and throws.
                 string[] elementos = cambio_de_moneda1.Split('|');
 
-                for (int spl = 0; spl < elementos.Length; spl++)
+                for (int i = 0; i < elementos.Length; i++)
                 {
                     // Only the text between the first and second '=' is kept: "codigo=USD" yields
                     // "USD", and "codigo=a=b" yields "a".
-                    string[] subElement = elementos[spl].Split('=');
+                    string[] subElement = elementos[i].Split('=');
                     if (subElement[0] == "codigo")
                     {
                         encabezado.codigo = subElement[1];
@@ -94,13 +94,13 @@ namespace nomina
             
             string[] elem = encabezado1.Split('|');
 
-                for (int feb = 0; feb < elem.Length; feb++)
+                for (int i = 0; i < elem.Length; i++)
                 {
                 // Empty segments are skipped, so leading, trailing or doubled '|' are tolerated. A
                 // non-empty segment without '=' still throws at subElement[1].
-                if (elem[feb] != "")
+                if (elem[i] != "")
                     {                    
-                    string[] subElement = elem[feb].Split('=');
+                    string[] subElement = elem[i].Split('=');
                     // Unknown keys are ignored silently. A repeated key keeps its last value.
                     if (subElement[0] == "fecha_liquidacion_inicio")
                     {
@@ -181,11 +181,11 @@ namespace nomina
                 // nombre1 other than "N/A" requires informacion_trabajador1 to be other than "N/A"
                 // too, or the dynamic member lookup fails at runtime.
                 nomina.nomina[0].informacion_trabajador=new System.Dynamic.ExpandoObject();
-                for (int ar = 0; ar < spl.Length; ar++)
+                for (int i = 0; i < spl.Length; i++)
                 {
-                    if (spl[ar] != "")
+                    if (spl[i] != "")
                     {
-                        string[] subElement = spl[ar].Split('=');
+                        string[] subElement = spl[i].Split('=');
                         if (subElement[0] == "tipo_identificacion")
                         {
                             // tipo_identificacion is sent as a number and must parse as Int32. All
@@ -246,11 +246,11 @@ namespace nomina
             nomina.nomina[0].informacion_trabajador.nombre=new System.Dynamic.ExpandoObject();
             string[] nombreel = nombre1.Split('|');
 
-                for (int er = 0; er < nombreel.Length; er++)
+                for (int i = 0; i < nombreel.Length; i++)
                 {
-                    if (nombreel[er] != "")
+                    if (nombreel[i] != "")
                     {
-                        string[] subElement = nombreel[er].Split('=');
+                        string[] subElement = nombreel[i].Split('=');
                         if (subElement[0] == "primer_nombre")
                         {
                             nomina.nomina[0].informacion_trabajador.nombre.primer_nombre= subElement[1];
@@ -281,11 +281,11 @@ namespace nomina
                 // Keys other than these three are ignored.
                 nomina.nomina[0].informacion_nomina=new System.Dynamic.ExpandoObject();
 
-                for (int el = 0; el < spl.Length; el++)
+                for (int i = 0; i < spl.Length; i++)
                 {
-                    if (spl[el] != "")
+                    if (spl[i] != "")
                     {
-                        string[] subElement = spl[el].Split('=');
+                        string[] subElement = spl[i].Split('=');
                         if (subElement[0] == "numero_documento")
                         {
                             nomina.nomina[0].informacion_nomina.numero_documento = subElement[1];
@@ -314,11 +314,11 @@ namespace nomina
                 nomina.generalidades.notificacion=new System.Dynamic.ExpandoObject();
                 string[] spl = generalidades.Split('|');
 
-                for (int sf = 0; sf < spl.Length; sf++)
+                for (int i = 0; i < spl.Length; i++)
                 {
-                    if (spl[sf] != "")
+                    if (spl[i] != "")
                     {
-                        string[] subElement = spl[sf].Split('=');
+                        string[] subElement = spl[i].Split('=');
                         if (subElement[0] == "tipo_ambiente_dian")
                         {
                             // tipo_ambiente_dian and version must be integer strings. The QR and

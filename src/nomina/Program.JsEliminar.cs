@@ -28,17 +28,17 @@ namespace nomina	{
 				// Every segment is read, so the exchange-rate text may or may not end with "|";
 				// the empty segment after a trailing "|" matches no key.
 				for ( int i1 = 0 ; i1 < ((cambio_de_monedaArr).Length) ; i1++ )				{
-					// A segment without "=" makes subArrPTM[1] throw IndexOutOfRangeException; a
+					// A segment without "=" makes subElement[1] throw IndexOutOfRangeException; a
 					// value that itself contains "=" is cut at the first one.
-					var subArrPTM = cambio_de_monedaArr[i1].Split('=');
-					if ( subArrPTM[0] == "codigo")					{
-						cambio_de_moneda.codigo = subArrPTM[1];
+					var subElement = cambio_de_monedaArr[i1].Split('=');
+					if ( subElement[0] == "codigo")					{
+						cambio_de_moneda.codigo = subElement[1];
 					}
-					else if ( subArrPTM[0] == "fecha_cambio")					{
-						cambio_de_moneda.fecha_cambio = subArrPTM[1];
+					else if ( subElement[0] == "fecha_cambio")					{
+						cambio_de_moneda.fecha_cambio = subElement[1];
 					}
-					else if ( subArrPTM[0] == "valor_base_trm")					{
-						cambio_de_moneda.valor_base_trm = subArrPTM[1];
+					else if ( subElement[0] == "valor_base_trm")					{
+						cambio_de_moneda.valor_base_trm = subElement[1];
 					}
 				}
 			}
@@ -69,52 +69,52 @@ namespace nomina	{
 					// Empty segments, such as one from a trailing "|", are skipped here, so the
 					// header text may or may not end with a separator.
 					if ( encabezadoArr[i1] != "")						{
-							var subArrPTM = encabezadoArr[i1].Split('=');
-							if ( subArrPTM[0] == "fecha_liquidacion_inicio")							{
-								encabezado.fecha_liquidacion_inicio = subArrPTM[1];
+							var subElement = encabezadoArr[i1].Split('=');
+							if ( subElement[0] == "fecha_liquidacion_inicio")							{
+								encabezado.fecha_liquidacion_inicio = subElement[1];
 							}
-							else if ( subArrPTM[0] == "fecha_liquidacion_fin")							{
-								encabezado.fecha_liquidacion_fin = subArrPTM[1];
+							else if ( subElement[0] == "fecha_liquidacion_fin")							{
+								encabezado.fecha_liquidacion_fin = subElement[1];
 							}
-							else if ( subArrPTM[0] == "fecha_generacion")							{
-								encabezado.fecha_generacion = subArrPTM[1];
+							else if ( subElement[0] == "fecha_generacion")							{
+								encabezado.fecha_generacion = subElement[1];
 							}
-							else if ( subArrPTM[0] == "hora_generacion")							{
-								encabezado.hora_generacion = subArrPTM[1];
+							else if ( subElement[0] == "hora_generacion")							{
+								encabezado.hora_generacion = subElement[1];
 							}
-							else if ( subArrPTM[0] == "prefijo")							{
-								encabezado.prefijo = subArrPTM[1];
+							else if ( subElement[0] == "prefijo")							{
+								encabezado.prefijo = subElement[1];
 							}
-							else if ( subArrPTM[0] == "numero_documento")							{
-								encabezado.numero_documento = subArrPTM[1];
+							else if ( subElement[0] == "numero_documento")							{
+								encabezado.numero_documento = subElement[1];
 							}
-							else if ( subArrPTM[0] == "periodo_nomina")							{
+							else if ( subElement[0] == "periodo_nomina")							{
 								// A non-numeric period throws FormatException and aborts the whole
 								// request; the same applies to the other Convert.ToInt32 fields.
-								encabezado.periodo_nomina = Convert.ToInt32(subArrPTM[1]);
+								encabezado.periodo_nomina = Convert.ToInt32(subElement[1]);
 							}
-							else if ( subArrPTM[0] == "pais")							{
-								encabezado.pais = subArrPTM[1];
+							else if ( subElement[0] == "pais")							{
+								encabezado.pais = subElement[1];
 							}
-							else if ( subArrPTM[0] == "tiempo_laborado")							{
-								encabezado.tiempo_laborado = subArrPTM[1];
+							else if ( subElement[0] == "tiempo_laborado")							{
+								encabezado.tiempo_laborado = subElement[1];
 							}
-							else if ( subArrPTM[0] == "departamento")							{
-								encabezado.departamento = subArrPTM[1];
+							else if ( subElement[0] == "departamento")							{
+								encabezado.departamento = subElement[1];
 							}
-							else if ( subArrPTM[0] == "ciudad")							{
-								encabezado.ciudad = subArrPTM[1];
+							else if ( subElement[0] == "ciudad")							{
+								encabezado.ciudad = subElement[1];
 							}
-							else if ( subArrPTM[0] == "idioma")							{
-								encabezado.idioma = subArrPTM[1];
+							else if ( subElement[0] == "idioma")							{
+								encabezado.idioma = subElement[1];
 							}
-							else if ( subArrPTM[0] == "moneda")							{
-								encabezado.moneda = subArrPTM[1];
+							else if ( subElement[0] == "moneda")							{
+								encabezado.moneda = subElement[1];
 							}
-							else if ( subArrPTM[0] == "novedad")							{
+							else if ( subElement[0] == "novedad")							{
 								// Convert.ToBoolean accepts only "True" or "False" in any letter
 								// case; "1" or "si" throws FormatException.
-								encabezado.novedad = Convert.ToBoolean(subArrPTM[1]);
+								encabezado.novedad = Convert.ToBoolean(subElement[1]);
 							}
 						}
 				}
@@ -128,39 +128,39 @@ namespace nomina	{
 				nomina.nomina[0].informacion_trabajador = new ExpandoObject();
 				for ( int i1 = 0 ; i1 < ((informacion_trabajadorArr).Length) ; i1++ )				{
 					if ( informacion_trabajadorArr[i1] != "")						{
-							var subArrPTM = informacion_trabajadorArr[i1].Split('=');
-							if ( subArrPTM[0] == "tipo_identificacion")							{
-								nomina.nomina[0].informacion_trabajador.tipo_identificacion = Convert.ToInt32(subArrPTM[1]);
+							var subElement = informacion_trabajadorArr[i1].Split('=');
+							if ( subElement[0] == "tipo_identificacion")							{
+								nomina.nomina[0].informacion_trabajador.tipo_identificacion = Convert.ToInt32(subElement[1]);
 							}
-							else if ( subArrPTM[0] == "identificacion")							{
-								nomina.nomina[0].informacion_trabajador.identificacion = subArrPTM[1];
+							else if ( subElement[0] == "identificacion")							{
+								nomina.nomina[0].informacion_trabajador.identificacion = subElement[1];
 							}
-							else if ( subArrPTM[0] == "correo_electronico")							{
-								nomina.nomina[0].informacion_trabajador.correo_electronico = subArrPTM[1];
+							else if ( subElement[0] == "correo_electronico")							{
+								nomina.nomina[0].informacion_trabajador.correo_electronico = subElement[1];
 							}
-							else if ( subArrPTM[0] == "numero_movil")							{
-								nomina.nomina[0].informacion_trabajador.numero_movil = subArrPTM[1];
+							else if ( subElement[0] == "numero_movil")							{
+								nomina.nomina[0].informacion_trabajador.numero_movil = subElement[1];
 							}
-							else if ( subArrPTM[0] == "pais")							{
-								nomina.nomina[0].informacion_trabajador.pais = subArrPTM[1];
+							else if ( subElement[0] == "pais")							{
+								nomina.nomina[0].informacion_trabajador.pais = subElement[1];
 							}
-							else if ( subArrPTM[0] == "nombre_pais")							{
-								nomina.nomina[0].informacion_trabajador.nombre_pais = subArrPTM[1];
+							else if ( subElement[0] == "nombre_pais")							{
+								nomina.nomina[0].informacion_trabajador.nombre_pais = subElement[1];
 							}
-							else if ( subArrPTM[0] == "departamento")							{
-								nomina.nomina[0].informacion_trabajador.departamento = subArrPTM[1];
+							else if ( subElement[0] == "departamento")							{
+								nomina.nomina[0].informacion_trabajador.departamento = subElement[1];
 							}
-							else if ( subArrPTM[0] == "nombre_departamento")							{
-								nomina.nomina[0].informacion_trabajador.nombre_departamento = subArrPTM[1];
+							else if ( subElement[0] == "nombre_departamento")							{
+								nomina.nomina[0].informacion_trabajador.nombre_departamento = subElement[1];
 							}
-							else if ( subArrPTM[0] == "ciudad")							{
-								nomina.nomina[0].informacion_trabajador.ciudad = subArrPTM[1];
+							else if ( subElement[0] == "ciudad")							{
+								nomina.nomina[0].informacion_trabajador.ciudad = subElement[1];
 							}
-							else if ( subArrPTM[0] == "nombre_ciudad")							{
-								nomina.nomina[0].informacion_trabajador.nombre_ciudad = subArrPTM[1];
+							else if ( subElement[0] == "nombre_ciudad")							{
+								nomina.nomina[0].informacion_trabajador.nombre_ciudad = subElement[1];
 							}
-							else if ( subArrPTM[0] == "direccion")							{
-								nomina.nomina[0].informacion_trabajador.direccion = subArrPTM[1];
+							else if ( subElement[0] == "direccion")							{
+								nomina.nomina[0].informacion_trabajador.direccion = subElement[1];
 							}
 						}
 				}
@@ -173,18 +173,18 @@ namespace nomina	{
 				var nombreArr = nombre1.Split('|');
 				for ( int i1 = 0 ; i1 < ((nombreArr).Length) ; i1++ )				{
 					if ( nombreArr[i1] != "")						{
-							var subArrPTM = nombreArr[i1].Split('=');
-							if ( subArrPTM[0] == "primer_nombre")							{
-								nomina.nomina[0].informacion_trabajador.nombre.primer_nombre = subArrPTM[1];
+							var subElement = nombreArr[i1].Split('=');
+							if ( subElement[0] == "primer_nombre")							{
+								nomina.nomina[0].informacion_trabajador.nombre.primer_nombre = subElement[1];
 							}
-							else if ( subArrPTM[0] == "otros_nombres")							{
-								nomina.nomina[0].informacion_trabajador.nombre.otros_nombres = subArrPTM[1];
+							else if ( subElement[0] == "otros_nombres")							{
+								nomina.nomina[0].informacion_trabajador.nombre.otros_nombres = subElement[1];
 							}
-							else if ( subArrPTM[0] == "primer_apellido")							{
-								nomina.nomina[0].informacion_trabajador.nombre.primer_apellido = subArrPTM[1];
+							else if ( subElement[0] == "primer_apellido")							{
+								nomina.nomina[0].informacion_trabajador.nombre.primer_apellido = subElement[1];
 							}
-							else if ( subArrPTM[0] == "segundo_apellido")							{
-								nomina.nomina[0].informacion_trabajador.nombre.segundo_apellido = subArrPTM[1];
+							else if ( subElement[0] == "segundo_apellido")							{
+								nomina.nomina[0].informacion_trabajador.nombre.segundo_apellido = subElement[1];
 							}
 						}
 				}
@@ -194,18 +194,18 @@ namespace nomina	{
 				var informacion_nominaArr = informacion_nomina1.Split('|');
 				for ( int i1 = 0 ; i1 < ((informacion_nominaArr).Length) ; i1++ )				{
 					if ( informacion_nominaArr[i1] != "")						{
-							var subArrPTM = informacion_nominaArr[i1].Split('=');
+							var subElement = informacion_nominaArr[i1].Split('=');
 							// This is the document being voided, identified by its number, cune
 							// and date. It is separate from encabezado.numero_documento, which
 							// identifies the void request itself.
-							if ( subArrPTM[0] == "numero_documento")							{
-								nomina.nomina[0].informacion_nomina.numero_documento = subArrPTM[1];
+							if ( subElement[0] == "numero_documento")							{
+								nomina.nomina[0].informacion_nomina.numero_documento = subElement[1];
 							}
-							else if ( subArrPTM[0] == "cune")							{
-								nomina.nomina[0].informacion_nomina.cune = subArrPTM[1];
+							else if ( subElement[0] == "cune")							{
+								nomina.nomina[0].informacion_nomina.cune = subElement[1];
 							}
-							else if ( subArrPTM[0] == "fecha_documento")							{
-								nomina.nomina[0].informacion_nomina.fecha_documento = subArrPTM[1];
+							else if ( subElement[0] == "fecha_documento")							{
+								nomina.nomina[0].informacion_nomina.fecha_documento = subElement[1];
 							}
 						}
 				}
@@ -221,62 +221,62 @@ namespace nomina	{
 				var generalidadesArr = generalidades.Split('|');
 				for ( int i1 = 0 ; i1 < ((generalidadesArr).Length) ; i1++ )				{
 					if ( generalidadesArr[i1] != "")						{
-							var subArrPTM = generalidadesArr[i1].Split('=');
-							if ( subArrPTM[0] == "tipo_ambiente_dian")							{
-								nomina.generalidades.tipo_ambiente_dian = Convert.ToInt32(subArrPTM[1]);
+							var subElement = generalidadesArr[i1].Split('=');
+							if ( subElement[0] == "tipo_ambiente_dian")							{
+								nomina.generalidades.tipo_ambiente_dian = Convert.ToInt32(subElement[1]);
 							}
-							else if ( subArrPTM[0] == "version")							{
-								nomina.generalidades.version = Convert.ToInt32(subArrPTM[1]);
+							else if ( subElement[0] == "version")							{
+								nomina.generalidades.version = Convert.ToInt32(subElement[1]);
 							}
-							else if ( subArrPTM[0] == "identificador_transmision")							{
-								nomina.generalidades.identificador_transmision = subArrPTM[1];
+							else if ( subElement[0] == "identificador_transmision")							{
+								nomina.generalidades.identificador_transmision = subElement[1];
 							}
-							else if ( subArrPTM[0] == "rg_tipo")							{
-								nomina.generalidades.rg_tipo = subArrPTM[1];
+							else if ( subElement[0] == "rg_tipo")							{
+								nomina.generalidades.rg_tipo = subElement[1];
 							}
-							else if ( subArrPTM[0] == "rg_base_64")							{
+							else if ( subElement[0] == "rg_base_64")							{
 								// Only this value is transformed, through base64, before storage;
 								// every other generalidades value is stored as given.
-								nomina.generalidades.rg_base_64 = base64(subArrPTM[1]);
+								nomina.generalidades.rg_base_64 = base64(subElement[1]);
 							}
-							else if ( subArrPTM[0] == "nombre")							{
-								nomina.generalidades.integrador.nombre = subArrPTM[1];
+							else if ( subElement[0] == "nombre")							{
+								nomina.generalidades.integrador.nombre = subElement[1];
 							}
-							else if ( subArrPTM[0] == "tipo")							{
-								nomina.generalidades.integrador.tipo = subArrPTM[1];
+							else if ( subElement[0] == "tipo")							{
+								nomina.generalidades.integrador.tipo = subElement[1];
 							}
-							else if ( subArrPTM[0] == "webhook")							{
-								nomina.generalidades.integrador.webhook = subArrPTM[1];
+							else if ( subElement[0] == "webhook")							{
+								nomina.generalidades.integrador.webhook = subElement[1];
 							}
-							else if ( subArrPTM[0] == "rg_px_qr_x")							{
-								nomina.generalidades.rg_px_qr.x = subArrPTM[1];
+							else if ( subElement[0] == "rg_px_qr_x")							{
+								nomina.generalidades.rg_px_qr.x = subElement[1];
 							}
-							else if ( subArrPTM[0] == "rg_px_qr_y")							{
-								nomina.generalidades.rg_px_qr.y = subArrPTM[1];
+							else if ( subElement[0] == "rg_px_qr_y")							{
+								nomina.generalidades.rg_px_qr.y = subElement[1];
 							}
-							else if ( subArrPTM[0] == "rg_px_qr_size")							{
-								nomina.generalidades.rg_px_qr.size = subArrPTM[1];
+							else if ( subElement[0] == "rg_px_qr_size")							{
+								nomina.generalidades.rg_px_qr.size = subElement[1];
 							}
-							else if ( subArrPTM[0] == "rg_px_cune_x")							{
-								nomina.generalidades.rg_px_cune.x = subArrPTM[1];
+							else if ( subElement[0] == "rg_px_cune_x")							{
+								nomina.generalidades.rg_px_cune.x = subElement[1];
 							}
-							else if ( subArrPTM[0] == "rg_px_cune_y")							{
-								nomina.generalidades.rg_px_cune.y = subArrPTM[1];
+							else if ( subElement[0] == "rg_px_cune_y")							{
+								nomina.generalidades.rg_px_cune.y = subElement[1];
 							}
-							else if ( subArrPTM[0] == "rg_px_cune_size")							{
-								nomina.generalidades.rg_px_cune.size = subArrPTM[1];
+							else if ( subElement[0] == "rg_px_cune_size")							{
+								nomina.generalidades.rg_px_cune.size = subElement[1];
 							}
-							else if ( subArrPTM[0] == "notificacion_es_automatico")							{
-								nomina.generalidades.notificacion.es_automatico = subArrPTM[1];
+							else if ( subElement[0] == "notificacion_es_automatico")							{
+								nomina.generalidades.notificacion.es_automatico = subElement[1];
 							}
-							else if ( subArrPTM[0] == "notificacion_para")							{
-								nomina.generalidades.notificacion.para = subArrPTM[1];
+							else if ( subElement[0] == "notificacion_para")							{
+								nomina.generalidades.notificacion.para = subElement[1];
 							}
-							else if ( subArrPTM[0] == "notificacion_con_copia")							{
-								nomina.generalidades.notificacion.con_copia = subArrPTM[1];
+							else if ( subElement[0] == "notificacion_con_copia")							{
+								nomina.generalidades.notificacion.con_copia = subElement[1];
 							}
-							else if ( subArrPTM[0] == "notificacion_complemento_asunto")							{
-								nomina.generalidades.notificacion.complemento_asunto = subArrPTM[1];
+							else if ( subElement[0] == "notificacion_complemento_asunto")							{
+								nomina.generalidades.notificacion.complemento_asunto = subElement[1];
 							}
 						}
 				}

@@ -119,11 +119,11 @@ namespace nomina
             IRestResponse response = null;
             // If the call throws, this stays empty, and the empty string is both appended to
             // res.txt and returned.
-            string jaa = "";
+            string respuesta = "";
             try
             {
                 response = client.Execute(request);
-                jaa = response.Content.ToString();
+                respuesta = response.Content.ToString();
             }
             catch (Exception e)
             {
@@ -139,9 +139,9 @@ namespace nomina
             // Every answer is appended as one line and the file is never cleared.
             using (StreamWriter sw = new StreamWriter("res.txt", true))
             {
-                sw.WriteLine(jaa);
+                sw.WriteLine(respuesta);
             }
-            return jaa;
+            return respuesta;
         }
 
 
