@@ -27,7 +27,7 @@ namespace nomina
             nomina.nomina=new List<object>();
             nomina.nomina.Add(new System.Dynamic.ExpandoObject());
 
-            dynamic encabezado = new System.Dynamic.ExpandoObject();
+            dynamic cambio_de_moneda = new System.Dynamic.ExpandoObject();
             // "N/A" means no exchange data was given, so the else branch fills COP, a base TRM of
             // "0.00" and today's local date.
             if (cambio_de_moneda1 != "N/A")
@@ -43,27 +43,27 @@ namespace nomina
                     string[] subElement = elementos[i].Split('=');
                     if (subElement[0] == "codigo")
                     {
-                        encabezado.codigo = subElement[1];
+                        cambio_de_moneda.codigo = subElement[1];
                     }
                     else if (subElement[0] == "fecha_cambio")
                     {
-                        encabezado.fecha_cambio = subElement[1];
+                        cambio_de_moneda.fecha_cambio = subElement[1];
                     }
                     else if (subElement[0] == "valor_base_trm")
                     {
-                        encabezado.valor_base_trm = subElement[1];
+                        cambio_de_moneda.valor_base_trm = subElement[1];
                     }
 
                 }
             }
             else
             {
-                encabezado.codigo="COP";
-                encabezado.valor_base_trm="0.00";
+                cambio_de_moneda.codigo="COP";
+                cambio_de_moneda.valor_base_trm="0.00";
                 DateTime myDate = DateTime.Now;
                 // The local machine date is formatted as yyyy-MM-dd, for example 2024-03-05. The
                 // month uses MM, not mm.
-                encabezado.fecha_cambio=myDate.ToString("yyyy-MM-dd");
+                cambio_de_moneda.fecha_cambio=myDate.ToString("yyyy-MM-dd");
             }
             //Incio  encabezado
             if (encabezado1 != "N/A") 
@@ -71,7 +71,7 @@ namespace nomina
             { 
                 // The header object is only created and attached when encabezado1 is not "N/A". In
                 // that case, the header notes are dropped as well, even if nota1 has values.
-                dynamic encabezado2 = new System.Dynamic.ExpandoObject();
+                dynamic encabezado = new System.Dynamic.ExpandoObject();
 
             string[] notas = { };            
             //comienzo notas
@@ -81,12 +81,12 @@ namespace nomina
                 // Empty entries, such as those from ",,", are skipped. The list exists only when
                 // nota1 is not "N/A".
                 notas = nota1.Split(',');
-                encabezado2.nota=new List<object>();
+                encabezado.nota=new List<object>();
             for (int nt = 0; nt < notas.Length; nt++)
             {
             if (notas[nt] != "")
             {
-            encabezado2.nota.Add(notas[nt]);
+            encabezado.nota.Add(notas[nt]);
             }
             }
             }
@@ -104,71 +104,71 @@ namespace nomina
                     // Unknown keys are ignored silently. A repeated key keeps its last value.
                     if (subElement[0] == "fecha_liquidacion_inicio")
                     {
-                        encabezado2.fecha_liquidacion_inicio = subElement[1];
+                        encabezado.fecha_liquidacion_inicio = subElement[1];
                     }
                     else if (subElement[0] == "fecha_liquidacion_fin")
                     {
-                        encabezado2.fecha_liquidacion_fin = subElement[1];
+                        encabezado.fecha_liquidacion_fin = subElement[1];
                     }
                     else if (subElement[0] == "fecha_generacion")
                     {
-                        encabezado2.fecha_generacion = subElement[1];
+                        encabezado.fecha_generacion = subElement[1];
                     }
                     else if (subElement[0] == "hora_generacion")
                     {
-                        encabezado2.hora_generacion = subElement[1];
+                        encabezado.hora_generacion = subElement[1];
                     }
                     else if (subElement[0] == "prefijo")
                     {
-                        encabezado2.prefijo = subElement[1];
+                        encabezado.prefijo = subElement[1];
                     }
                     else if (subElement[0] == "numero_documento")
                     {
-                        encabezado2.numero_documento = subElement[1];
+                        encabezado.numero_documento = subElement[1];
                     }
                     else if (subElement[0] == "periodo_nomina")
                     {
                         // periodo_nomina must be an integer string, or Convert.ToInt32 throws
                         // FormatException and the whole call fails before any request is sent.
-                        encabezado2.periodo_nomina = Convert.ToInt32(subElement[1]);
+                        encabezado.periodo_nomina = Convert.ToInt32(subElement[1]);
                     }
                     else if (subElement[0] == "pais")
                     {
-                        encabezado2.pais = subElement[1];
+                        encabezado.pais = subElement[1];
                     }
                     else if (subElement[0] == "tiempo_laborado")
                     {
-                        encabezado2.tiempo_laborado = subElement[1];
+                        encabezado.tiempo_laborado = subElement[1];
                     }
                     else if (subElement[0] == "departamento")
                     {
-                        encabezado2.departamento = subElement[1];
+                        encabezado.departamento = subElement[1];
                     }
                     else if (subElement[0] == "ciudad")
                     {
-                        encabezado2.ciudad = subElement[1];
+                        encabezado.ciudad = subElement[1];
                     }
                     else if (subElement[0] == "idioma")
                     {
-                        encabezado2.idioma = subElement[1];
+                        encabezado.idioma = subElement[1];
                     }
                     else if (subElement[0] == "moneda")
                     {
-                        encabezado2.moneda = subElement[1];
+                        encabezado.moneda = subElement[1];
                     }
                     else if (subElement[0] == "novedad")
                     {
                         // novedad must be "true" or "false" (case-insensitive). Other text throws
                         // FormatException.
-                        encabezado2.novedad = Convert.ToBoolean(subElement[1]);
+                        encabezado.novedad = Convert.ToBoolean(subElement[1]);
                     }
                 }
                 }
-            nomina.nomina[0].encabezado=encabezado2;
+            nomina.nomina[0].encabezado=encabezado;
             }
             //Fin  encabezado
             
-            nomina.nomina[0].cambio_de_moneda=encabezado;
+            nomina.nomina[0].cambio_de_moneda=cambio_de_moneda;
 
            
 
