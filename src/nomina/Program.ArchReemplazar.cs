@@ -57,7 +57,7 @@ public partial class Program
         string jsonpagosterceros = "";
         string jsonanticipos = "";
         string jsondotacion = "";
-        string jsonapoyoteletrabajo = "";
+        string jsonapoyosostenimiento = "";
         string jsonteletrabajo = "";
         string jsonbonificacionretiro = "";
         string jsonindemnizacion = "";
@@ -82,7 +82,7 @@ public partial class Program
         string jsonreintegrod = "";
         string jsondeudamayorvalor = "";
         string jsonvalornomina = "";
-        string jsoninfracios = "";
+        string jsoninformacionnomina = "";
 
 
 
@@ -139,7 +139,7 @@ public partial class Program
         jsonpagosterceros = File.ReadAllText(ruta + identificador + "pagos_terceros.txt");
         jsonanticipos = File.ReadAllText(ruta + identificador + "anticipos.txt");
         jsondotacion = File.ReadAllText(ruta + identificador + "dotacion.txt");
-        jsonapoyoteletrabajo = File.ReadAllText(ruta + identificador + "apoyo_sostenimiento.txt");
+        jsonapoyosostenimiento = File.ReadAllText(ruta + identificador + "apoyo_sostenimiento.txt");
         jsonteletrabajo = File.ReadAllText(ruta + identificador + "teletrabajo.txt");
         jsonbonificacionretiro = File.ReadAllText(ruta + identificador + "bonificacion_por_retiro.txt");
         jsonindemnizacion = File.ReadAllText(ruta + identificador + "indemnizacion.txt");
@@ -171,7 +171,7 @@ public partial class Program
         // variable name.
         jsondeudamayorvalor = File.ReadAllText(ruta + identificador + "deuda.txt");
         jsonvalornomina = File.ReadAllText(ruta + identificador + "valor_nomina.txt");
-        jsoninfracios = File.ReadAllText(ruta + identificador + "informacion_nomina.txt");
+        jsoninformacionnomina = File.ReadAllText(ruta + identificador + "informacion_nomina.txt");
 
 
 
@@ -180,7 +180,7 @@ public partial class Program
         // match its parameter order exactly. Adding, removing or reordering a piece means changing
         // both this call and the signature together. A mismatch still compiles, because every
         // argument is a string, but it puts content in the wrong part of the document.
-        dato = Reemplazar(jsonurl, jsontoken, jsondocumento, jsontestid, jsonGeneralidades, jsonencabezado, jsonnota, jsoncambio, jsoninformacion, jsondatos, jsoncontrato, jsonpago, jsoncuenta, jsonbasico, jsontransporte, jsonviaticos, jsonhoraextraDiurna, jsonhoraextranocturna, jsonhorarecargonocturno, jsonhoraextradiurnadominical, jsonhorarecargodiurnodominical, jsonhoraextranocturnadominical, jsonhorarecargonocturnodominical, jsonvacaciones, jsonprima, jsoncesantias, jsoninteresescesantias, jsonincapacidades, jsonlicensias, jsonbonificaciones, jsonauxilios, jsonhuelga, jsonotrosconceptos, jsoncompensaciones, jsonbonoepctv, jsoncomisiones, jsonpagosterceros, jsonanticipos, jsondotacion, jsonapoyoteletrabajo, jsonteletrabajo, jsonbonificacionretiro, jsonindemnizacion, jsonreintegro, jsonsalud, jsonpension, jsonfondoseguridad, jsonfondosubsistencia, jsonsindicatos, jsonsanciones, jsonlibranzas, jsonterceross, jsonanticiposs, jsonotrasdeducciones, jsonpensionvoluntaria, jsonretencionFuente, jsonafc, jsoncooperativa, jsonembargofiscal, jsonplancomplementario, jsoneducacion, jsonreintegrod, jsondeudamayorvalor, jsonvalornomina, jsoninfracios);
+        dato = Reemplazar(jsonurl, jsontoken, jsondocumento, jsontestid, jsonGeneralidades, jsonencabezado, jsonnota, jsoncambio, jsoninformacion, jsondatos, jsoncontrato, jsonpago, jsoncuenta, jsonbasico, jsontransporte, jsonviaticos, jsonhoraextraDiurna, jsonhoraextranocturna, jsonhorarecargonocturno, jsonhoraextradiurnadominical, jsonhorarecargodiurnodominical, jsonhoraextranocturnadominical, jsonhorarecargonocturnodominical, jsonvacaciones, jsonprima, jsoncesantias, jsoninteresescesantias, jsonincapacidades, jsonlicensias, jsonbonificaciones, jsonauxilios, jsonhuelga, jsonotrosconceptos, jsoncompensaciones, jsonbonoepctv, jsoncomisiones, jsonpagosterceros, jsonanticipos, jsondotacion, jsonapoyosostenimiento, jsonteletrabajo, jsonbonificacionretiro, jsonindemnizacion, jsonreintegro, jsonsalud, jsonpension, jsonfondoseguridad, jsonfondosubsistencia, jsonsindicatos, jsonsanciones, jsonlibranzas, jsonterceross, jsonanticiposs, jsonotrasdeducciones, jsonpensionvoluntaria, jsonretencionFuente, jsonafc, jsoncooperativa, jsonembargofiscal, jsonplancomplementario, jsoneducacion, jsonreintegrod, jsondeudamayorvalor, jsonvalornomina, jsoninformacionnomina);
 
         // Returns whatever Reemplazar produced. This method writes nothing to disk and does not
         // touch the url or token pieces beyond passing them along.
