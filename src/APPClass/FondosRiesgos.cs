@@ -18,7 +18,7 @@ namespace APPClass
             return Conexion.Consultar("select id, codigo, nit, nombre, direccion, telefono from tbl_fondos_riesgos order by nombre");
         }
 
-        public void InsertarFonfo()
+        public void InsertarFondo()
         {
             Conexion.Ejecutar("insert into tbl_fondos_riesgos (codigo, nit, nombre, direccion, telefono) values (@codigo, @nit, @nombre, @direccion, @telefono)", Parametros());
         }

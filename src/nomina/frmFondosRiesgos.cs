@@ -46,7 +46,7 @@ namespace Nomina
             // the id.
             if (e.RowHandle < 0)
             {
-                fondos.InsertarFonfo();
+                fondos.InsertarFondo();
                 // Reloading gives the new row its stored id, so editing it next does not fail on an empty id.
                 gridFondos.DataSource = fondos.getFondos();
             }
