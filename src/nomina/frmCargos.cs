@@ -45,7 +45,7 @@ namespace Nomina
                 // Every employee whose cargo equals this position's id gets its salary
                 // overwritten; with no matching employees nothing changes and the save writes
                 // nothing.
-                dbContext.tbl_personal.Where(w => w.cargo == lCargo.id).ToList().ForEach(p => p.sueldo = (decimal?)lCargo.salario);
+                dbContext.tbl_personal.Where(w => w.cargo == lCargo.id).ToList().ForEach(p => p.sueldo = lCargo.salario);
                 dbContext.SaveChanges();
             }
         }
