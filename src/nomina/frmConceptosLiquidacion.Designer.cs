@@ -27,7 +27,7 @@ namespace Nomina
             this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
             this.groupp = new DevExpress.XtraTab.XtraTabPage();
             this.chSubsistencia = new System.Windows.Forms.CheckBox();
-            this.chVacacionesDisfutadas = new System.Windows.Forms.CheckBox();
+            this.chVacacionesDisfrutadas = new System.Windows.Forms.CheckBox();
             this.chProviciona = new System.Windows.Forms.CheckBox();
             this.chReajusteSalarial = new System.Windows.Forms.CheckBox();
             this.chFechas = new System.Windows.Forms.CheckBox();
@@ -213,7 +213,7 @@ namespace Nomina
             // groupp
             // 
             this.groupp.Controls.Add(this.chSubsistencia);
-            this.groupp.Controls.Add(this.chVacacionesDisfutadas);
+            this.groupp.Controls.Add(this.chVacacionesDisfrutadas);
             this.groupp.Controls.Add(this.chProviciona);
             this.groupp.Controls.Add(this.chReajusteSalarial);
             this.groupp.Controls.Add(this.chFechas);
@@ -275,15 +275,15 @@ namespace Nomina
             this.chSubsistencia.Text = "Subsistencia";
             this.chSubsistencia.UseVisualStyleBackColor = true;
             // 
-            // chVacacionesDisfutadas
+            // chVacacionesDisfrutadas
             // 
-            this.chVacacionesDisfutadas.AutoSize = true;
-            this.chVacacionesDisfutadas.Location = new System.Drawing.Point(398, 205);
-            this.chVacacionesDisfutadas.Name = "chVacacionesDisfutadas";
-            this.chVacacionesDisfutadas.Size = new System.Drawing.Size(137, 17);
-            this.chVacacionesDisfutadas.TabIndex = 47;
-            this.chVacacionesDisfutadas.Text = "Vacaciones Disfrutadas";
-            this.chVacacionesDisfutadas.UseVisualStyleBackColor = true;
+            this.chVacacionesDisfrutadas.AutoSize = true;
+            this.chVacacionesDisfrutadas.Location = new System.Drawing.Point(398, 205);
+            this.chVacacionesDisfrutadas.Name = "chVacacionesDisfrutadas";
+            this.chVacacionesDisfrutadas.Size = new System.Drawing.Size(137, 17);
+            this.chVacacionesDisfrutadas.TabIndex = 47;
+            this.chVacacionesDisfrutadas.Text = "Vacaciones Disfrutadas";
+            this.chVacacionesDisfrutadas.UseVisualStyleBackColor = true;
             // 
             // chProviciona
             // 
@@ -1132,7 +1132,7 @@ namespace Nomina
         private System.Windows.Forms.CheckBox chFechas;
         private System.Windows.Forms.CheckBox chReajusteSalarial;
         private System.Windows.Forms.CheckBox chProviciona;
-        private System.Windows.Forms.CheckBox chVacacionesDisfutadas;
+        private System.Windows.Forms.CheckBox chVacacionesDisfrutadas;
         private System.Windows.Forms.CheckBox chSubsistencia;
     }
 }

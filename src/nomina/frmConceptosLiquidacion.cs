@@ -288,7 +288,7 @@ namespace Nomina
                 concepto.RequiereFechas = chFechas.Checked;
 
                 concepto.ReajusteSalarial = chReajusteSalarial.Checked;
-                concepto.VacacionesDisfrutadas = chVacacionesDisfutadas.Checked;
+                concepto.VacacionesDisfrutadas = chVacacionesDisfrutadas.Checked;
                 concepto.Subsistencia = chSubsistencia.Checked;
 
                 if (!ModoEdicion)
@@ -428,7 +428,7 @@ namespace Nomina
             IGE.Checked = false;
             chFechas.Checked = false;
             chReajusteSalarial.Checked = false;
-            chVacacionesDisfutadas.Checked = false;
+            chVacacionesDisfrutadas.Checked = false;
             chSubsistencia.Checked = false;
             cbTipo.Focus();
         }
@@ -502,7 +502,7 @@ namespace Nomina
                 chFechas.Checked = concepto.RequiereFechas;
 
                 chReajusteSalarial.Checked = concepto.ReajusteSalarial;
-                chVacacionesDisfutadas.Checked = concepto.VacacionesDisfrutadas;
+                chVacacionesDisfrutadas.Checked = concepto.VacacionesDisfrutadas;
                 chSubsistencia.Checked = concepto.Subsistencia;
 
                 // The third-party picker is filled only when the concept affects a third party.

@@ -175,7 +175,7 @@ namespace Nomina.Tests
 
                 Campo<TextBox>(f, "txtFormula").Text = "SALARIO_BASICO / 240 * CANTIDAD * 0.75";
                 Campo<CheckBox>(f, "chRecargoNocturno").Checked = true;
-                Campo<CheckBox>(f, "chVacacionesDisfutadas").Checked = true;
+                Campo<CheckBox>(f, "chVacacionesDisfrutadas").Checked = true;
                 // Valor marcado y desmarcado junto a Cantidad queda sin marcar.
                 Campo<CheckBox>(f, "rbValor").Checked = true;
                 Campo<CheckBox>(f, "rbValor").Checked = false;
