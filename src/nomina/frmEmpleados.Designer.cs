@@ -48,7 +48,7 @@ namespace Nomina
             this.btnImprimirDesprendibles = new DevExpress.XtraNavBar.NavBarItem();
             this.btnSeleccionMultiple = new DevExpress.XtraNavBar.NavBarItem();
             this.btnSeleccionIndividual = new DevExpress.XtraNavBar.NavBarItem();
-            this.btnDeprendibles = new DevExpress.XtraNavBar.NavBarItem();
+            this.btnDesprendibles = new DevExpress.XtraNavBar.NavBarItem();
             this.navBarGroup3 = new DevExpress.XtraNavBar.NavBarGroup();
             this.btnCerrar = new DevExpress.XtraNavBar.NavBarItem();
             this.navBarItem2 = new DevExpress.XtraNavBar.NavBarItem();
@@ -93,7 +93,7 @@ namespace Nomina
             this.btnInactivos,
             this.btnPeriocidad,
             this.btnCheque,
-            this.btnDeprendibles,
+            this.btnDesprendibles,
             this.btnLiquidacionDefinitiva,
             this.btnEmail});
             this.navBarControl1.Location = new System.Drawing.Point(0, 0);
@@ -184,7 +184,7 @@ namespace Nomina
             new DevExpress.XtraNavBar.NavBarItemLink(this.btnImprimirDesprendibles),
             new DevExpress.XtraNavBar.NavBarItemLink(this.btnSeleccionMultiple),
             new DevExpress.XtraNavBar.NavBarItemLink(this.btnSeleccionIndividual),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.btnDeprendibles),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.btnDesprendibles),
             new DevExpress.XtraNavBar.NavBarItemLink(this.btnEmail)});
             this.navBarGroup2.Name = "navBarGroup2";
             // 
@@ -240,18 +240,18 @@ namespace Nomina
             this.btnSeleccionIndividual.SuperTip = superToolTip4;
             this.btnSeleccionIndividual.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.btnSeleccionIndividual_LinkClicked);
             // 
-            // btnDeprendibles
+            // btnDesprendibles
             // 
-            this.btnDeprendibles.Caption = "Desprendibles por Rangos";
-            this.btnDeprendibles.ImageOptions.SmallImage = ((System.Drawing.Image)(resources.GetObject("btnDeprendibles.ImageOptions.SmallImage")));
-            this.btnDeprendibles.Name = "btnDeprendibles";
+            this.btnDesprendibles.Caption = "Desprendibles por Rangos";
+            this.btnDesprendibles.ImageOptions.SmallImage = ((System.Drawing.Image)(resources.GetObject("btnDesprendibles.ImageOptions.SmallImage")));
+            this.btnDesprendibles.Name = "btnDesprendibles";
             toolTipTitleItem5.Text = "Desprendibles por Rangos:";
             toolTipItem5.LeftIndent = 6;
             toolTipItem5.Text = "Genera los desprendibles de pago de un mes a otro para el empleado seleccionado.";
             superToolTip5.Items.Add(toolTipTitleItem5);
             superToolTip5.Items.Add(toolTipItem5);
-            this.btnDeprendibles.SuperTip = superToolTip5;
-            this.btnDeprendibles.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.btnDeprendibles_LinkClicked);
+            this.btnDesprendibles.SuperTip = superToolTip5;
+            this.btnDesprendibles.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.btnDesprendibles_LinkClicked);
             // 
             // navBarGroup3
             // 
@@ -450,7 +450,7 @@ namespace Nomina
         private DevExpress.XtraNavBar.NavBarItem btnInactivos;
         private DevExpress.XtraNavBar.NavBarItem btnPeriocidad;
         private DevExpress.XtraNavBar.NavBarItem btnCheque;
-        private DevExpress.XtraNavBar.NavBarItem btnDeprendibles;
+        private DevExpress.XtraNavBar.NavBarItem btnDesprendibles;
         private DevExpress.XtraNavBar.NavBarItem btnLiquidacionDefinitiva;
         private DevExpress.XtraNavBar.NavBarItem btnEmail;
     }

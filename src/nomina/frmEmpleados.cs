@@ -348,7 +348,7 @@ namespace Nomina
             eCheques.ShowDialog();
         }
 
-        private void btnDeprendibles_LinkClicked(object sender, NavBarLinkEventArgs e)
+        private void btnDesprendibles_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
             // A negative handle means no employee row is focused, so nothing opens.
             if ((gvEmpleados.FocusedRowHandle >= 0))

@@ -184,7 +184,7 @@ namespace Nomina.Tests
                 texto = Vista();
             });
             using (frmEmpleados f = Empleados(false, "3010"))
-                Clic(f, "btnDeprendibles");
+                Clic(f, "btnDesprendibles");
 
             Assert.Null(error());
             Assert.Contains("Periodo: MARZO de 2031 - periodo 1", texto);
