@@ -31,7 +31,7 @@ namespace Nomina
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPersonalizarDias));
             this.navBarControl1 = new DevExpress.XtraNavBar.NavBarControl();
             this.navBarGroup1 = new DevExpress.XtraNavBar.NavBarGroup();
-            this.bntAceptar = new DevExpress.XtraNavBar.NavBarItem();
+            this.btnAceptar = new DevExpress.XtraNavBar.NavBarItem();
             this.navBarItem2 = new DevExpress.XtraNavBar.NavBarItem();
             this.gridDias = new DevExpress.XtraGrid.GridControl();
             this.gvDias = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -52,7 +52,7 @@ namespace Nomina
             this.navBarControl1.Groups.AddRange(new DevExpress.XtraNavBar.NavBarGroup[] {
             this.navBarGroup1});
             this.navBarControl1.Items.AddRange(new DevExpress.XtraNavBar.NavBarItem[] {
-            this.bntAceptar,
+            this.btnAceptar,
             this.navBarItem2});
             this.navBarControl1.Location = new System.Drawing.Point(0, 0);
             this.navBarControl1.Name = "navBarControl1";
@@ -66,16 +66,16 @@ namespace Nomina
             this.navBarGroup1.Caption = "Opciones";
             this.navBarGroup1.Expanded = true;
             this.navBarGroup1.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.bntAceptar),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.btnAceptar),
             new DevExpress.XtraNavBar.NavBarItemLink(this.navBarItem2)});
             this.navBarGroup1.Name = "navBarGroup1";
             // 
-            // bntAceptar
+            // btnAceptar
             // 
-            this.bntAceptar.Caption = "Aceptar";
-            this.bntAceptar.Name = "bntAceptar";
-            this.bntAceptar.SmallImage = ((System.Drawing.Image)(resources.GetObject("bntAceptar.SmallImage")));
-            this.bntAceptar.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.bntAceptar_LinkClicked);
+            this.btnAceptar.Caption = "Aceptar";
+            this.btnAceptar.Name = "btnAceptar";
+            this.btnAceptar.SmallImage = ((System.Drawing.Image)(resources.GetObject("btnAceptar.SmallImage")));
+            this.btnAceptar.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.btnAceptar_LinkClicked);
             // 
             // navBarItem2
             // 
@@ -164,7 +164,7 @@ namespace Nomina
         #endregion
         private DevExpress.XtraNavBar.NavBarControl navBarControl1;
         private DevExpress.XtraNavBar.NavBarGroup navBarGroup1;
-        private DevExpress.XtraNavBar.NavBarItem bntAceptar;
+        private DevExpress.XtraNavBar.NavBarItem btnAceptar;
         private DevExpress.XtraNavBar.NavBarItem navBarItem2;
         private DevExpress.XtraGrid.GridControl gridDias;
         private DevExpress.XtraGrid.Views.Grid.GridView gvDias;

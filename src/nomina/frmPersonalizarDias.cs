@@ -34,7 +34,7 @@ namespace Nomina
             gridDias.DataSource = c.centros;
         }
 
-        private void bntAceptar_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        private void btnAceptar_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
             int dias = 0;
             int id;

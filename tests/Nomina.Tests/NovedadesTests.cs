@@ -291,7 +291,7 @@ namespace Nomina.Tests
                 dgv.CurrentCell = dgv["numdias", FilaDe(dgv, "nombre", "CENTRO DIAS")];
                 dgv.BeginEdit(true);
                 dgv.EditingControl.Text = "12";
-                Clic(f, "bntAceptar");
+                Clic(f, "btnAceptar");
                 Assert.Equal(12, f.CentroDias[centro]);
             }
         }
