@@ -17,7 +17,7 @@ namespace Nomina
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmOtrorgarVacaciones));
-            this.splitt = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            this.ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.btnAplicar = new DevExpress.XtraBars.BarButtonItem();
             this.btnCerrar = new DevExpress.XtraBars.BarButtonItem();
             this.btnImprimirPermiso = new DevExpress.XtraBars.BarButtonItem();
@@ -57,7 +57,7 @@ namespace Nomina
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             this.Calendario = new DevExpress.XtraScheduler.DateNavigator();
             this.schedulerStorage1 = new DevExpress.XtraScheduler.SchedulerStorage(this.components);
-            ((System.ComponentModel.ISupportInitialize)(this.splitt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ribbonControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
             this.splitContainerControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridEmpleados)).BeginInit();
@@ -79,22 +79,22 @@ namespace Nomina
             ((System.ComponentModel.ISupportInitialize)(this.schedulerStorage1)).BeginInit();
             this.SuspendLayout();
             // 
-            // splitt
+            // ribbonControl1
             // 
-            this.splitt.ExpandCollapseItem.Id = 0;
-            this.splitt.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.splitt.ExpandCollapseItem,
+            this.ribbonControl1.ExpandCollapseItem.Id = 0;
+            this.ribbonControl1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.ribbonControl1.ExpandCollapseItem,
             this.btnAplicar,
             this.btnCerrar,
             this.btnImprimirPermiso});
-            this.splitt.Location = new System.Drawing.Point(0, 0);
-            this.splitt.MaxItemId = 4;
-            this.splitt.Name = "splitt";
-            this.splitt.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
+            this.ribbonControl1.Location = new System.Drawing.Point(0, 0);
+            this.ribbonControl1.MaxItemId = 4;
+            this.ribbonControl1.Name = "ribbonControl1";
+            this.ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
             this.ribbonPage1});
-            this.splitt.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonControlStyle.OfficeUniversal;
-            this.splitt.ShowApplicationButton = DevExpress.Utils.DefaultBoolean.False;
-            this.splitt.Size = new System.Drawing.Size(1044, 52);
+            this.ribbonControl1.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonControlStyle.OfficeUniversal;
+            this.ribbonControl1.ShowApplicationButton = DevExpress.Utils.DefaultBoolean.False;
+            this.ribbonControl1.Size = new System.Drawing.Size(1044, 52);
             // 
             // btnAplicar
             // 
@@ -170,7 +170,7 @@ namespace Nomina
             this.gridEmpleados.EmbeddedNavigator.Buttons.Remove.Visible = false;
             this.gridEmpleados.Location = new System.Drawing.Point(0, 0);
             this.gridEmpleados.MainView = this.gvEmpleados;
-            this.gridEmpleados.MenuManager = this.splitt;
+            this.gridEmpleados.MenuManager = this.ribbonControl1;
             this.gridEmpleados.Name = "gridEmpleados";
             this.gridEmpleados.Size = new System.Drawing.Size(460, 465);
             this.gridEmpleados.TabIndex = 1;
@@ -211,7 +211,7 @@ namespace Nomina
             // checkEdit1
             // 
             this.checkEdit1.Location = new System.Drawing.Point(263, 4);
-            this.checkEdit1.MenuManager = this.splitt;
+            this.checkEdit1.MenuManager = this.ribbonControl1;
             this.checkEdit1.Name = "checkEdit1";
             this.checkEdit1.Properties.Caption = "Calcular Solidaridad Pensional";
             this.checkEdit1.Size = new System.Drawing.Size(167, 19);
@@ -268,7 +268,7 @@ namespace Nomina
             // 
             this.deFechaInicial.EditValue = null;
             this.deFechaInicial.Location = new System.Drawing.Point(81, 27);
-            this.deFechaInicial.MenuManager = this.splitt;
+            this.deFechaInicial.MenuManager = this.ribbonControl1;
             this.deFechaInicial.Name = "deFechaInicial";
             this.deFechaInicial.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
@@ -292,7 +292,7 @@ namespace Nomina
             this.gridVacaciones.Cursor = System.Windows.Forms.Cursors.Default;
             this.gridVacaciones.Location = new System.Drawing.Point(-1, 51);
             this.gridVacaciones.MainView = this.gvVacaciones;
-            this.gridVacaciones.MenuManager = this.splitt;
+            this.gridVacaciones.MenuManager = this.ribbonControl1;
             this.gridVacaciones.Name = "gridVacaciones";
             this.gridVacaciones.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.deFecha});
@@ -458,7 +458,7 @@ namespace Nomina
             // chSabadoHabil
             // 
             this.chSabadoHabil.Location = new System.Drawing.Point(2, 4);
-            this.chSabadoHabil.MenuManager = this.splitt;
+            this.chSabadoHabil.MenuManager = this.ribbonControl1;
             this.chSabadoHabil.Name = "chSabadoHabil";
             this.chSabadoHabil.Properties.Caption = "Sábado día habil";
             this.chSabadoHabil.Size = new System.Drawing.Size(108, 19);
@@ -505,12 +505,12 @@ namespace Nomina
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1044, 517);
             this.Controls.Add(this.splitContainerControl1);
-            this.Controls.Add(this.splitt);
+            this.Controls.Add(this.ribbonControl1);
             this.Name = "frmOtrorgarVacaciones";
             this.Text = "Otrorgar Vacaciones";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.frmOtrorgarVacaciones_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.splitt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ribbonControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
             this.splitContainerControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gridEmpleados)).EndInit();
@@ -535,7 +535,7 @@ namespace Nomina
 
         }
 
-        private DevExpress.XtraBars.Ribbon.RibbonControl splitt;
+        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl1;
         private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage1;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup1;
         private DevExpress.XtraBars.BarButtonItem btnAplicar;
