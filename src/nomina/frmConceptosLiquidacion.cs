@@ -418,7 +418,7 @@ namespace Nomina
 
             // The form goes back to the data tab and puts focus on the type field, ready for the
             // next entry.
-            xtraTabControl1.SelectedTabPage = groupp;
+            xtraTabControl1.SelectedTabPage = xtraTabPage1;
 
             chRetefuente.Checked = false;
             SLN.Checked = false;
