@@ -10,7 +10,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, OfficeUniversal, TabletOffice, TabletOfficeClassic }
+    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, TabletOffice, TabletOfficeEx, OfficeUniversal }
 
     // The ribbon's built-in collapse button: an item with nothing to show here.
     public class RibbonExpandCollapseItem : BarItem
