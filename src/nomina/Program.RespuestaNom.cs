@@ -18,12 +18,12 @@ namespace nomina
             string reponom = "";
             dynamic respuestafac = JsonConvert.DeserializeObject(resp);
 
-            if (@respuestafac.codigo_error == 0)
+            if (respuestafac.codigo_error == 0)
             {
                 string tipodoc = "";
                 // Plain text search of the raw reply, so the key counts as present wherever it
                 // appears, whatever its value.
-                if (@resp.IndexOf("url_representacion_pdf") != -1)
+                if (resp.IndexOf("url_representacion_pdf") != -1)
                 {
                     tipodoc = "pdf";
 
@@ -33,22 +33,22 @@ namespace nomina
                     tipodoc = "grafica";
                 }
 
-                reponom = @"codigo_error=" + Convert.ToString(@respuestafac.codigo_error) + "|transaccion=" + @respuestafac.transaccion + "|";
-                reponom = @reponom + @"cune=" + @respuestafac.resultado.cune;
+                reponom = @"codigo_error=" + Convert.ToString(respuestafac.codigo_error) + "|transaccion=" + respuestafac.transaccion + "|";
+                reponom = reponom + @"cune=" + respuestafac.resultado.cune;
                 if (tipodoc == "pdf")
                 {
-                    reponom = @reponom + "|url_representacion_pdf=" + @respuestafac.resultado.url_representacion_pdf;
+                    reponom = reponom + "|url_representacion_pdf=" + respuestafac.resultado.url_representacion_pdf;
                 }
                 else
                 {
 
                     // The graphic link is written under the pdf key too, so readers always find
                     // the link under one name.
-                    reponom = @reponom + "|url_representacion_pdf=" + @respuestafac.resultado.url_representacion_grafica;
+                    reponom = reponom + "|url_representacion_pdf=" + respuestafac.resultado.url_representacion_grafica;
 
                 }
-                reponom = @reponom + "|url_representacion_xml=" + @respuestafac.resultado.url_representacion_xml + "|";
-                reponom = @reponom + "url_representacion_qr_svg=" + @respuestafac.resultado.url_representacion_qr_svg + "|";
+                reponom = reponom + "|url_representacion_xml=" + respuestafac.resultado.url_representacion_xml + "|";
+                reponom = reponom + "url_representacion_qr_svg=" + respuestafac.resultado.url_representacion_qr_svg + "|";
 
             }
 
@@ -57,23 +57,23 @@ namespace nomina
 
                 // For codes 28 and 98 only the code and transaction are written, with no
                 // description or field errors.
-                if (@respuestafac.codigo_error == 28 || @respuestafac.codigo_error == 98)
+                if (respuestafac.codigo_error == 28 || respuestafac.codigo_error == 98)
                 {
 
-                    reponom = @"codigo_error=" + Convert.ToString(@respuestafac.codigo_error) + "|transaccion=" + @respuestafac.transaccion + "|";
+                    reponom = @"codigo_error=" + Convert.ToString(respuestafac.codigo_error) + "|transaccion=" + respuestafac.transaccion + "|";
                 }
 
                 else
                 {
-                    reponom = @"codigo_error=" + Convert.ToString(@respuestafac.codigo_error) + "|descripcion_error=" + @respuestafac.descripcion_error + "|";
-                    reponom = @reponom + "resultado=";
+                    reponom = @"codigo_error=" + Convert.ToString(respuestafac.codigo_error) + "|descripcion_error=" + respuestafac.descripcion_error + "|";
+                    reponom = reponom + "resultado=";
 
                     // Only the first entry of resultado is read; each field error adds two
                     // pipe-separated parts.
-                    foreach (var error in @respuestafac.resultado[0])
+                    foreach (var error in respuestafac.resultado[0])
                     {
-                        reponom = @reponom + "propiedad: " + @error.propiedad + "|";
-                        reponom = @reponom + "descripcion:" + @error.descripcion + "|;";
+                        reponom = reponom + "propiedad: " + error.propiedad + "|";
+                        reponom = reponom + "descripcion:" + error.descripcion + "|;";
                     }
 
                 }
