@@ -9,7 +9,6 @@ namespace Nomina.ReportForms
 {
     public partial class frmReportePrenomina : DevExpress.XtraEditors.XtraForm
     {
-        private DataTable dtPeriodos;
         private System.Collections.Generic.List<string> ListaCentros = new System.Collections.Generic.List<string>();
 
         public frmReportePrenomina()

@@ -36,7 +36,6 @@ namespace Nomina.Reportes
         System.Data.DataSet dsReporte;
         string Periodos;
         string titulo;
-        string Firma,Cargo;  
         private DevExpress.XtraReports.UI.XRLabel xrTitulo;
         private DevExpress.XtraReports.UI.XRLine xrLine6;
         private DevExpress.XtraReports.UI.XRLabel xrLabel14;
