@@ -13,7 +13,6 @@ namespace Nomina.ReportForms
         #region "Variables Globales"
 
         private BackgroundWorker bw;
-        private DateTime tiempo;
         private SaveFileDialog sf;
         string periodos = "";
         string codigos = "";
@@ -200,7 +199,6 @@ namespace Nomina.ReportForms
                     BarraProgreso.Minimum = 0;
                     BarraProgreso.Maximum = 100;
                     bw = new BackgroundWorker();
-                    tiempo = DateTime.Now;
                     bw.WorkerReportsProgress = true;
                     bw.DoWork += GenerarReporte;
                     bw.ProgressChanged += bw_ProgressChanged;

@@ -9,7 +9,6 @@ namespace Nomina.ReportForms
 {
     public partial class frmNovedadesXPeriodo : Form
     {
-        private DataRow[] rows;
         private string sPeriodos = "";
         private string sConceptos = "";
         public frmNovedadesXPeriodo()
@@ -29,7 +28,6 @@ namespace Nomina.ReportForms
             sPeriodos = "";
             sConceptos = "";
             //Periodos
-            rows = new DataRow[gvPeriodos.SelectedRowsCount];
             for (int i = 0; i < gvPeriodos.SelectedRowsCount; i++)
             {
                 // Negative handles are not data rows, such as group rows, so they are skipped
@@ -46,7 +44,6 @@ namespace Nomina.ReportForms
             // empty.
             sPeriodos = sPeriodos.TrimEnd(',');
             //Novedades
-            rows = new DataRow[gvNovedades.SelectedRowsCount];
             for (int i = 0; i < gvNovedades.SelectedRowsCount; i++)
             {
                 if (gvNovedades.GetSelectedRows()[i] >= 0)

@@ -11,7 +11,6 @@ namespace Nomina.ReportForms
         string sPeriodos = "";
         Boolean Devengados, Deducidos;
         string sPath;
-        DataRow[] rows;
         BackgroundWorker bw = new BackgroundWorker();
         
 
@@ -53,7 +52,6 @@ namespace Nomina.ReportForms
             int i;
             // Each file holds only the periods selected for it.
             sPeriodos = "";
-            rows = new DataRow[gvPeriodos.SelectedRowsCount];
             for (i = 0; i < gvPeriodos.SelectedRowsCount; i++)
             {
                 // Negative handles are group rows, not data rows, so they carry no id.
