@@ -68,17 +68,17 @@ namespace Nomina.Reportes
 		private void xrFecha_BeforePrint(object sender, PrintEventArgs e)
 		{
 			// Read the source text first, because anio1, mes1 and dia1 are overwritten below.
-			string text = anio1.Text;
-			string text2 = mes1.Text;
-			string text3 = dia1.Text;
-			anio1.Text = text.Substring(0, 1);
-			anio2.Text = text.Substring(1, 1);
-			anio3.Text = text.Substring(2, 1);
-			anio4.Text = text.Substring(3, 1);
-			mes1.Text = text2.Substring(5, 1);
-			mes2.Text = text2.Substring(6, 1);
-			dia1.Text = text3.Substring(8, 1);
-			dia2.Text = text3.Substring(9, 1);
+			string textoAnio = anio1.Text;
+			string textoMes = mes1.Text;
+			string textoDia = dia1.Text;
+			anio1.Text = textoAnio.Substring(0, 1);
+			anio2.Text = textoAnio.Substring(1, 1);
+			anio3.Text = textoAnio.Substring(2, 1);
+			anio4.Text = textoAnio.Substring(3, 1);
+			mes1.Text = textoMes.Substring(5, 1);
+			mes2.Text = textoMes.Substring(6, 1);
+			dia1.Text = textoDia.Substring(8, 1);
+			dia2.Text = textoDia.Substring(9, 1);
 		}
 
 		protected override void Dispose(bool disposing)
