@@ -162,15 +162,15 @@ namespace Nomina.Reportes
                     }
                     catch (System.Data.DataException)
                     {
-                        int yourFieldValue = 0;
+                        int suma = 0;
                         foreach (DataRow row in table.Rows)
                         {
-                            int ii = 0;
-                            try { ii = int.Parse(row[column.ColumnName].ToString()); }
-                            catch { ii = 0; }
-                            yourFieldValue = yourFieldValue + ii;
+                            int valor = 0;
+                            try { valor = int.Parse(row[column.ColumnName].ToString()); }
+                            catch { valor = 0; }
+                            suma = suma + valor;
                         }
-                        sHtmlTable += "<td style='border: 1px solid black;text-align:right;font-family: calibri; font-size:7.5pt;font-weight: bold;'>" + string.Format("{0:n0}", yourFieldValue) + "</td>\n";
+                        sHtmlTable += "<td style='border: 1px solid black;text-align:right;font-family: calibri; font-size:7.5pt;font-weight: bold;'>" + string.Format("{0:n0}", suma) + "</td>\n";
                     }
                 }
                 nCont++;
@@ -241,19 +241,19 @@ namespace Nomina.Reportes
             vista.Sort = "nombre asc";
             foreach (System.Data.DataRow rw in vista.ToTable().Rows)
             {
-                System.Data.DataRow nueva_columna = tabla_nueva.NewRow();
+                System.Data.DataRow nueva_fila = tabla_nueva.NewRow();
 
                 APPClass.Empleado e = new APPClass.Empleado(rw["codigo"].ToString());
                 e.AbrirEmpleado(false);
-                nueva_columna["Nro"] = nro;
-                nueva_columna["CEDULA"] = e.codigo;
-                nueva_columna["NOMBRES"] = e.apellido + " " + e.nombre;
-                nueva_columna["ASIGNACION BASICA"] = e.sueldo;
+                nueva_fila["Nro"] = nro;
+                nueva_fila["CEDULA"] = e.codigo;
+                nueva_fila["NOMBRES"] = e.apellido + " " + e.nombre;
+                nueva_fila["ASIGNACION BASICA"] = e.sueldo;
                 APPClass.Periodos objPeriodo = new APPClass.Periodos();
                 // Days worked are resolved per employee for the period string passed to the
                 // constructor.
                 int dias_laborados = objPeriodo.DiasTrabajadosPeriodos(Periodos, e.codigo);
-                nueva_columna["DIAS"] = dias_laborados;
+                nueva_fila["DIAS"] = dias_laborados;
                 foreach (System.Data.DataRow dr in dsReporte.Tables["movimientos"].Select("devengos>0 and codigo='" + e.codigo + "'"))
                 {
                     
@@ -267,13 +267,13 @@ namespace Nomina.Reportes
                         if (dsReporte.Tables["movimientos"].Select("devengos>0 and codigo='" + e.codigo + "' and concepto='" + viejo + "'").Length != 0)
                         {
                             Object resultado_devengo = dsReporte.Tables["movimientos"].Compute("sum(devengos)", "devengos>0 and codigo = '" + e.codigo + "' and concepto= '" + viejo + "'");
-                            nueva_columna[cl.ColumnName] = System.Convert.ToDouble(resultado_devengo);
+                            nueva_fila[cl.ColumnName] = System.Convert.ToDouble(resultado_devengo);
                         }
                     }
                 }
                 // The total covers all of the employee's movements, including rows with zero
                 // earnings, which add nothing.
-                nueva_columna["TOTAL DEVENGADO"] = dsReporte.Tables["movimientos"].Compute("sum(devengos)", "codigo = '" + e.codigo + "'");
+                nueva_fila["TOTAL DEVENGADO"] = dsReporte.Tables["movimientos"].Compute("sum(devengos)", "codigo = '" + e.codigo + "'");
                 
                 foreach (System.Data.DataRow dr in dsReporte.Tables["movimientos"].Select("deducidos>0 and codigo='" + e.codigo + "'"))
                 {                    
@@ -284,15 +284,15 @@ namespace Nomina.Reportes
                             // Unlike the earnings query, this sum is not limited to deducidos>0.
                             // All of the employee's rows for the concept are added.
                             Object resultado_deducido = dsReporte.Tables["movimientos"].Compute("sum(deducidos)", "codigo = '" + e.codigo + "' and concepto= '" + cl.ColumnName + "'");
-                            nueva_columna[cl.ColumnName]=System.Convert.ToDouble(resultado_deducido);
+                            nueva_fila[cl.ColumnName]=System.Convert.ToDouble(resultado_deducido);
                         }
                     }
                 }
-                nueva_columna["TOTAL DEDUCIDO"] = dsReporte.Tables["movimientos"].Compute("sum(deducidos)", "codigo = '" + e.codigo + "'");
+                nueva_fila["TOTAL DEDUCIDO"] = dsReporte.Tables["movimientos"].Compute("sum(deducidos)", "codigo = '" + e.codigo + "'");
                 // Net pay is earned minus deducted. For example, 1,200,000 earned and 150,000
                 // deducted give 1,050,000.
-                nueva_columna["NETO A PAGAR"] = (System.Convert.ToDouble(nueva_columna["TOTAL DEVENGADO"])-System.Convert.ToDouble(nueva_columna["TOTAL DEDUCIDO"]));
-                tabla_nueva.Rows.Add(nueva_columna);
+                nueva_fila["NETO A PAGAR"] = (System.Convert.ToDouble(nueva_fila["TOTAL DEVENGADO"])-System.Convert.ToDouble(nueva_fila["TOTAL DEDUCIDO"]));
+                tabla_nueva.Rows.Add(nueva_fila);
                 nro++;
             }
             // With no employee rows the sum is DBNull; no day was worked.
