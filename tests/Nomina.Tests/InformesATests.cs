@@ -278,7 +278,7 @@ namespace Nomina.Tests
                 Campo<CheckBox>(f, "chAcumulado").Checked = true;
                 Marcar(f, "gridPeriodos", "gvPeriodos", "id", enero, febrero);
                 Marcar(f, "gridNovedades", "gvNovedades", "novedad", "INFA SUELDO", "INFA SALUD");
-                Assert.Empty(Pulsar(f, "btnImptimir", "INFA A"));
+                Assert.Empty(Pulsar(f, "btnImprimir", "INFA A"));
             }
             ILookup<string, string> vista = Vista();
             Assert.Equal(new[] { "Periodos: ENERO 2002 - 1, FEBRERO 2002 - 1" }, vista["periodos"]);

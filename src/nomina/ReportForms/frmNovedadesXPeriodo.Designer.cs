@@ -19,7 +19,7 @@ namespace Nomina.ReportForms
             this.splitContainerControl1 = new DevExpress.XtraEditors.SplitContainerControl();
             this.navBarControl1 = new DevExpress.XtraNavBar.NavBarControl();
             this.navBarGroup1 = new DevExpress.XtraNavBar.NavBarGroup();
-            this.btnImptimir = new DevExpress.XtraNavBar.NavBarItem();
+            this.btnImprimir = new DevExpress.XtraNavBar.NavBarItem();
             this.btnCerrar = new DevExpress.XtraNavBar.NavBarItem();
             this.groupControl3 = new DevExpress.XtraEditors.GroupControl();
             this.chAcumulado = new System.Windows.Forms.CheckBox();
@@ -76,7 +76,7 @@ namespace Nomina.ReportForms
             this.navBarControl1.Groups.AddRange(new DevExpress.XtraNavBar.NavBarGroup[] {
             this.navBarGroup1});
             this.navBarControl1.Items.AddRange(new DevExpress.XtraNavBar.NavBarItem[] {
-            this.btnImptimir,
+            this.btnImprimir,
             this.btnCerrar});
             this.navBarControl1.Location = new System.Drawing.Point(0, 0);
             this.navBarControl1.Name = "navBarControl1";
@@ -90,16 +90,16 @@ namespace Nomina.ReportForms
             this.navBarGroup1.Caption = "Opciones";
             this.navBarGroup1.Expanded = true;
             this.navBarGroup1.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.btnImptimir),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.btnImprimir),
             new DevExpress.XtraNavBar.NavBarItemLink(this.btnCerrar)});
             this.navBarGroup1.Name = "navBarGroup1";
             // 
-            // btnImptimir
+            // btnImprimir
             // 
-            this.btnImptimir.Caption = "Imprimir";
-            this.btnImptimir.Name = "btnImptimir";
-            this.btnImptimir.SmallImage = ((System.Drawing.Image)(resources.GetObject("btnImptimir.SmallImage")));
-            this.btnImptimir.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.btnImptimir_LinkClicked);
+            this.btnImprimir.Caption = "Imprimir";
+            this.btnImprimir.Name = "btnImprimir";
+            this.btnImprimir.SmallImage = ((System.Drawing.Image)(resources.GetObject("btnImprimir.SmallImage")));
+            this.btnImprimir.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.btnImprimir_LinkClicked);
             // 
             // btnCerrar
             // 
@@ -325,7 +325,7 @@ namespace Nomina.ReportForms
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
         private DevExpress.XtraNavBar.NavBarControl navBarControl1;
         private DevExpress.XtraNavBar.NavBarGroup navBarGroup1;
-        private DevExpress.XtraNavBar.NavBarItem btnImptimir;
+        private DevExpress.XtraNavBar.NavBarItem btnImprimir;
         private DevExpress.XtraNavBar.NavBarItem btnCerrar;
         private DevExpress.XtraEditors.GroupControl groupControl2;
         private DevExpress.XtraEditors.GroupControl groupControl1;

@@ -22,7 +22,7 @@ namespace Nomina.ReportForms
             gridNovedades.DataSource = new Novedades().getDtNovedades;
         }
 
-        private void btnImptimir_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        private void btnImprimir_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
             // Reset on every click so ids from an earlier print do not carry over into this query.
             sPeriodos = "";

@@ -32,7 +32,7 @@ namespace Nomina.ReportForms
             this.navBarControl1 = new DevExpress.XtraNavBar.NavBarControl();
             this.navBarGroup1 = new DevExpress.XtraNavBar.NavBarGroup();
             this.btnGenerar = new DevExpress.XtraNavBar.NavBarItem();
-            this.benCerrar = new DevExpress.XtraNavBar.NavBarItem();
+            this.btnCerrar = new DevExpress.XtraNavBar.NavBarItem();
             this.gridPeriodos = new DevExpress.XtraGrid.GridControl();
             this.gvPeriodos = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.id = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -52,7 +52,7 @@ namespace Nomina.ReportForms
             this.navBarGroup1});
             this.navBarControl1.Items.AddRange(new DevExpress.XtraNavBar.NavBarItem[] {
             this.btnGenerar,
-            this.benCerrar});
+            this.btnCerrar});
             this.navBarControl1.Location = new System.Drawing.Point(0, 0);
             this.navBarControl1.Name = "navBarControl1";
             this.navBarControl1.OptionsNavPane.ExpandedWidth = 140;
@@ -66,7 +66,7 @@ namespace Nomina.ReportForms
             this.navBarGroup1.Expanded = true;
             this.navBarGroup1.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.btnGenerar),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.benCerrar)});
+            new DevExpress.XtraNavBar.NavBarItemLink(this.btnCerrar)});
             this.navBarGroup1.Name = "navBarGroup1";
             // 
             // btnGenerar
@@ -76,12 +76,12 @@ namespace Nomina.ReportForms
             this.btnGenerar.SmallImage = ((System.Drawing.Image)(resources.GetObject("btnGenerar.SmallImage")));
             this.btnGenerar.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.btnGenerar_LinkClicked);
             // 
-            // benCerrar
+            // btnCerrar
             // 
-            this.benCerrar.Caption = "Cerrar";
-            this.benCerrar.Name = "benCerrar";
-            this.benCerrar.SmallImage = ((System.Drawing.Image)(resources.GetObject("benCerrar.SmallImage")));
-            this.benCerrar.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.benCerrar_LinkClicked);
+            this.btnCerrar.Caption = "Cerrar";
+            this.btnCerrar.Name = "btnCerrar";
+            this.btnCerrar.SmallImage = ((System.Drawing.Image)(resources.GetObject("btnCerrar.SmallImage")));
+            this.btnCerrar.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.btnCerrar_LinkClicked);
             // 
             // gridPeriodos
             // 
@@ -171,7 +171,7 @@ namespace Nomina.ReportForms
         private DevExpress.XtraNavBar.NavBarControl navBarControl1;
         private DevExpress.XtraNavBar.NavBarGroup navBarGroup1;
         private DevExpress.XtraNavBar.NavBarItem btnGenerar;
-        private DevExpress.XtraNavBar.NavBarItem benCerrar;
+        private DevExpress.XtraNavBar.NavBarItem btnCerrar;
         private DevExpress.XtraGrid.GridControl gridPeriodos;
         private DevExpress.XtraGrid.Views.Grid.GridView gvPeriodos;
         private DevExpress.XtraGrid.Columns.GridColumn id;

@@ -17,7 +17,7 @@ namespace Nomina.ReportForms
             InitializeComponent();
         }
         
-        private void benCerrar_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        private void btnCerrar_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
             this.Close();
         }
