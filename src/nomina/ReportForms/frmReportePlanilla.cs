@@ -21,8 +21,8 @@ namespace Nomina.ReportForms
             bw.WorkerReportsProgress = true;
             bw.WorkerSupportsCancellation = true;
             bw.DoWork += GenerarReporte;
-            bw.ProgressChanged += bw_ProgessChanged;
-            bw.RunWorkerCompleted += FinGeneragion;
+            bw.ProgressChanged += bw_ProgressChanged;
+            bw.RunWorkerCompleted += FinGeneracion;
         }
 
         private void frmReportePlanilla_Load(object sender, EventArgs e)
@@ -74,14 +74,14 @@ namespace Nomina.ReportForms
 
         }
 
-        private void FinGeneragion(object sender, RunWorkerCompletedEventArgs e)
+        private void FinGeneracion(object sender, RunWorkerCompletedEventArgs e)
         {
             HabilitarControles(false);
             XtraMessageBox.Show(e.Error != null ? e.Error.Message : bw.CancellationPending ? "Generación detenida" : "Planilla generada en " + sPath,
                 "Planilla", System.Windows.Forms.MessageBoxButtons.OK, e.Error != null ? System.Windows.Forms.MessageBoxIcon.Error : System.Windows.Forms.MessageBoxIcon.Information);
         }
 
-        private void bw_ProgessChanged(object sender, ProgressChangedEventArgs e)
+        private void bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             barEditItem1.EditValue = e.ProgressPercentage;
         }
