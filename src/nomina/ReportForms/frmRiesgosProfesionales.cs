@@ -30,7 +30,7 @@ namespace Nomina.ReportForms
 
         private void btnGenerar_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            string Periodos = "";
+            string codigos = "";
 
             if (gvPeriodos.SelectedRowsCount > 0)
             {
@@ -39,21 +39,21 @@ namespace Nomina.ReportForms
                     // Negative handles are group rows, which carry no codigo, so they are skipped.
                     if (gvPeriodos.GetSelectedRows()[i] >= 0)
                     {
-                        Periodos = Periodos + gvPeriodos.GetRowCellValue(gvPeriodos.GetSelectedRows()[i], "codigo").ToString() + ",";
+                        codigos = codigos + gvPeriodos.GetRowCellValue(gvPeriodos.GetSelectedRows()[i], "codigo").ToString() + ",";
                     }
                 }
 
                 int _anio = Convert.ToInt16(nAnio.Value);
 
                 // If only group rows were selected this leaves an empty list.
-                Periodos = Periodos.Trim(',');
+                codigos = codigos.Trim(',');
 
                 // The heading shows the month's display text while the query below uses its
                 // numeric value.
                 Reportes.rptRiesgos report = new Reportes.rptRiesgos("Año: "+_anio+" Mes: "+cmbMes.Text);
 
                 APPClass.RiesgosProfesionales riesgos = new APPClass.RiesgosProfesionales();
-                report.DataSource = riesgos.getDSReporteRiesgos(Periodos,_anio,Convert.ToInt16(cmbMes.EditValue));
+                report.DataSource = riesgos.getDSReporteRiesgos(codigos,_anio,Convert.ToInt16(cmbMes.EditValue));
 
                 report.CreateDocument();
                 new DevExpress.XtraReports.UI.ReportPrintTool(report).ShowPreview();
