@@ -73,9 +73,7 @@ namespace Nomina.ReportForms
         private void nAnioInicial_ValueChanged(object sender, EventArgs e)
         {
             Int16 _anio = Convert.ToInt16(nAnio.Value);
-            APPClass.InformeTotalSaludPension calc = new APPClass.InformeTotalSaludPension();
-            calc.Anio = Convert.ToInt16(_anio);
-            cmbMes.Properties.DataSource = (new APPClass.Periodos()).getMesesByAnio(Convert.ToInt16(_anio));
+            cmbMes.Properties.DataSource = (new APPClass.Periodos()).getMesesByAnio(_anio);
             cmbMes.Properties.ValueMember = "mes";
             cmbMes.Properties.DisplayMember = "nombre_mes";
             // Selects the latest month: the months come in order, so it is the last row (0 when
