@@ -106,12 +106,12 @@ namespace Nomina.ReportForms
             {
                 // EditValue is the period's "id" (the ValueMember) and must parse as an int, or
                 // int.Parse throws.
-                Nomina.Reportes.rptInformeTotalNomina x = new Nomina.Reportes.rptInformeTotalNomina {
+                Nomina.Reportes.rptInformeTotalNomina reporte = new Nomina.Reportes.rptInformeTotalNomina {
                     DataSource = new APPClass.InformeTotal(int.Parse(this.sePeriodos.EditValue.ToString()), this.ListaCentros).getInformeTotal()
                 };
                 // The document is generated before the preview opens.
-                x.CreateDocument();
-                new DevExpress.XtraReports.UI.ReportPrintTool(x).ShowPreview();
+                reporte.CreateDocument();
+                new DevExpress.XtraReports.UI.ReportPrintTool(reporte).ShowPreview();
             }
             else
             {
