@@ -223,7 +223,7 @@ namespace Nomina.Tests
                 f.Show();
                 Campo<NumericUpDown>(f, "nAnio").Value = 2034;
                 Campo<LookUpEdit>(f, "cmbMes").EditValue = 3;
-                Assert.Equal(2, Grilla(f, "gridPeriodos").Rows.Count);
+                Assert.Equal(2, Grilla(f, "gridEmpleados").Rows.Count);
                 Clic(f, "btnGenerar");
             }
             ILookup<string, string> vista = Vista();

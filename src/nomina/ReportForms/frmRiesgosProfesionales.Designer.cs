@@ -38,8 +38,8 @@ namespace Nomina.ReportForms
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.nAnio = new System.Windows.Forms.NumericUpDown();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
-            this.gridPeriodos = new DevExpress.XtraGrid.GridControl();
-            this.gvPeriodos = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridEmpleados = new DevExpress.XtraGrid.GridControl();
+            this.gvEmpleados = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.centro = new DevExpress.XtraGrid.Columns.GridColumn();
             this.nombres = new DevExpress.XtraGrid.Columns.GridColumn();
             this.codigo = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -48,8 +48,8 @@ namespace Nomina.ReportForms
             this.groupControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cmbMes.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nAnio)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridPeriodos)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gvPeriodos)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridEmpleados)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvEmpleados)).BeginInit();
             this.SuspendLayout();
             // 
             // navBarControl1
@@ -97,7 +97,7 @@ namespace Nomina.ReportForms
             this.groupControl1.Controls.Add(this.labelControl2);
             this.groupControl1.Controls.Add(this.nAnio);
             this.groupControl1.Controls.Add(this.labelControl3);
-            this.groupControl1.Controls.Add(this.gridPeriodos);
+            this.groupControl1.Controls.Add(this.gridEmpleados);
             this.groupControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupControl1.Location = new System.Drawing.Point(182, 0);
             this.groupControl1.Name = "groupControl1";
@@ -142,39 +142,39 @@ namespace Nomina.ReportForms
             this.labelControl3.TabIndex = 13;
             this.labelControl3.Text = "Mes:";
             // 
-            // gridPeriodos
+            // gridEmpleados
             // 
-            this.gridPeriodos.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.gridEmpleados.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.gridPeriodos.Cursor = System.Windows.Forms.Cursors.Default;
-            this.gridPeriodos.EmbeddedNavigator.Buttons.Append.Visible = false;
-            this.gridPeriodos.EmbeddedNavigator.Buttons.CancelEdit.Visible = false;
-            this.gridPeriodos.EmbeddedNavigator.Buttons.Edit.Visible = false;
-            this.gridPeriodos.EmbeddedNavigator.Buttons.EndEdit.Visible = false;
-            this.gridPeriodos.EmbeddedNavigator.Buttons.Remove.Visible = false;
-            this.gridPeriodos.Location = new System.Drawing.Point(2, 51);
-            this.gridPeriodos.MainView = this.gvPeriodos;
-            this.gridPeriodos.Name = "gridPeriodos";
-            this.gridPeriodos.Size = new System.Drawing.Size(808, 449);
-            this.gridPeriodos.TabIndex = 0;
-            this.gridPeriodos.UseEmbeddedNavigator = true;
-            this.gridPeriodos.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.gvPeriodos});
+            this.gridEmpleados.Cursor = System.Windows.Forms.Cursors.Default;
+            this.gridEmpleados.EmbeddedNavigator.Buttons.Append.Visible = false;
+            this.gridEmpleados.EmbeddedNavigator.Buttons.CancelEdit.Visible = false;
+            this.gridEmpleados.EmbeddedNavigator.Buttons.Edit.Visible = false;
+            this.gridEmpleados.EmbeddedNavigator.Buttons.EndEdit.Visible = false;
+            this.gridEmpleados.EmbeddedNavigator.Buttons.Remove.Visible = false;
+            this.gridEmpleados.Location = new System.Drawing.Point(2, 51);
+            this.gridEmpleados.MainView = this.gvEmpleados;
+            this.gridEmpleados.Name = "gridEmpleados";
+            this.gridEmpleados.Size = new System.Drawing.Size(808, 449);
+            this.gridEmpleados.TabIndex = 0;
+            this.gridEmpleados.UseEmbeddedNavigator = true;
+            this.gridEmpleados.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvEmpleados});
             // 
-            // gvPeriodos
+            // gvEmpleados
             // 
-            this.gvPeriodos.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gvEmpleados.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.centro,
             this.codigo,
             this.nombres});
-            this.gvPeriodos.GridControl = this.gridPeriodos;
-            this.gvPeriodos.Name = "gvPeriodos";
-            this.gvPeriodos.OptionsBehavior.Editable = false;
-            this.gvPeriodos.OptionsSelection.MultiSelect = true;
-            this.gvPeriodos.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CheckBoxRowSelect;
-            this.gvPeriodos.OptionsView.ShowAutoFilterRow = true;
-            this.gvPeriodos.OptionsView.ShowGroupPanel = false;
+            this.gvEmpleados.GridControl = this.gridEmpleados;
+            this.gvEmpleados.Name = "gvEmpleados";
+            this.gvEmpleados.OptionsBehavior.Editable = false;
+            this.gvEmpleados.OptionsSelection.MultiSelect = true;
+            this.gvEmpleados.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CheckBoxRowSelect;
+            this.gvEmpleados.OptionsView.ShowAutoFilterRow = true;
+            this.gvEmpleados.OptionsView.ShowGroupPanel = false;
             // 
             // centro
             // 
@@ -219,8 +219,8 @@ namespace Nomina.ReportForms
             this.groupControl1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cmbMes.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nAnio)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridPeriodos)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gvPeriodos)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridEmpleados)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvEmpleados)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -232,8 +232,8 @@ namespace Nomina.ReportForms
         private DevExpress.XtraNavBar.NavBarItem btnGenerar;
         private DevExpress.XtraNavBar.NavBarItem btnCerrar;
         private DevExpress.XtraEditors.GroupControl groupControl1;
-        private DevExpress.XtraGrid.GridControl gridPeriodos;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvPeriodos;
+        private DevExpress.XtraGrid.GridControl gridEmpleados;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvEmpleados;
         private DevExpress.XtraEditors.LookUpEdit cmbMes;
         private DevExpress.XtraEditors.LabelControl labelControl2;
         private System.Windows.Forms.NumericUpDown nAnio;

@@ -32,14 +32,14 @@ namespace Nomina.ReportForms
         {
             string codigos = "";
 
-            if (gvPeriodos.SelectedRowsCount > 0)
+            if (gvEmpleados.SelectedRowsCount > 0)
             {
-                for (int i = 0; i < gvPeriodos.SelectedRowsCount; i++)
+                for (int i = 0; i < gvEmpleados.SelectedRowsCount; i++)
                 {
                     // Negative handles are group rows, which carry no codigo, so they are skipped.
-                    if (gvPeriodos.GetSelectedRows()[i] >= 0)
+                    if (gvEmpleados.GetSelectedRows()[i] >= 0)
                     {
-                        codigos = codigos + gvPeriodos.GetRowCellValue(gvPeriodos.GetSelectedRows()[i], "codigo").ToString() + ",";
+                        codigos = codigos + gvEmpleados.GetRowCellValue(gvEmpleados.GetSelectedRows()[i], "codigo").ToString() + ",";
                     }
                 }
 
@@ -87,10 +87,10 @@ namespace Nomina.ReportForms
             int _anio = Convert.ToInt16(nAnio.Value);
             int _mes = Convert.ToInt16(cmbMes.EditValue.ToString());
 
-            gridPeriodos.DataSource = (new APPClass.Periodos()).getEmpleadosByAnioMes(_anio, _mes);
+            gridEmpleados.DataSource = (new APPClass.Periodos()).getEmpleadosByAnioMes(_anio, _mes);
             // All employees start selected, so the report covers everyone unless rows are
             // unchecked.
-            gvPeriodos.SelectAll();
+            gvEmpleados.SelectAll();
         }        
     }
 }
