@@ -27,7 +27,7 @@ namespace nomina	{
 				var cambio_de_monedaArr = cambio_de_moneda1.Split('|');
 				// Every segment is read, so the exchange-rate text may or may not end with "|";
 				// the empty segment after a trailing "|" matches no key.
-				for ( int i1 = 0 ; i1 < ((cambio_de_monedaArr).Length) ; i1++ )				{
+				for ( int i1 = 0 ; i1 < cambio_de_monedaArr.Length ; i1++ )				{
 					// A segment without "=" makes subElement[1] throw IndexOutOfRangeException; a
 					// value that itself contains "=" is cut at the first one.
 					var subElement = cambio_de_monedaArr[i1].Split('=');
@@ -58,14 +58,14 @@ namespace nomina	{
 					// is supplied.
 					var nota_arr = nota1.Split(',');
 					encabezado.nota = new List<dynamic>();
-					for ( int notaIndex = 0 ; notaIndex < ((nota_arr).Length) ; notaIndex++ )					{
+					for ( int notaIndex = 0 ; notaIndex < nota_arr.Length ; notaIndex++ )					{
 						if ( nota_arr[notaIndex] != "")							{
 								encabezado.nota.Add( nota_arr[notaIndex]);
 							}
 					}
 				}
 				var encabezadoArr = encabezado1.Split('|');
-				for ( int i1 = 0 ; i1 < ((encabezadoArr).Length) ; i1++ )				{
+				for ( int i1 = 0 ; i1 < encabezadoArr.Length ; i1++ )				{
 					// Empty segments, such as one from a trailing "|", are skipped here, so the
 					// header text may or may not end with a separator.
 					if ( encabezadoArr[i1] != "")						{
@@ -126,7 +126,7 @@ namespace nomina	{
 			if ( informacion_trabajador1 != "N/A")			{
 				var informacion_trabajadorArr = informacion_trabajador1.Split('|');
 				nomina.nomina[0].informacion_trabajador = new ExpandoObject();
-				for ( int i1 = 0 ; i1 < ((informacion_trabajadorArr).Length) ; i1++ )				{
+				for ( int i1 = 0 ; i1 < informacion_trabajadorArr.Length ; i1++ )				{
 					if ( informacion_trabajadorArr[i1] != "")						{
 							var subElement = informacion_trabajadorArr[i1].Split('=');
 							if ( subElement[0] == "tipo_identificacion")							{
@@ -171,7 +171,7 @@ namespace nomina	{
 				// not exist and the dynamic access throws RuntimeBinderException.
 				nomina.nomina[0].informacion_trabajador.nombre = new ExpandoObject();
 				var nombreArr = nombre1.Split('|');
-				for ( int i1 = 0 ; i1 < ((nombreArr).Length) ; i1++ )				{
+				for ( int i1 = 0 ; i1 < nombreArr.Length ; i1++ )				{
 					if ( nombreArr[i1] != "")						{
 							var subElement = nombreArr[i1].Split('=');
 							if ( subElement[0] == "primer_nombre")							{
@@ -192,7 +192,7 @@ namespace nomina	{
 			if ( informacion_nomina1 != "N/A")			{
 				nomina.nomina[0].informacion_nomina = new ExpandoObject();
 				var informacion_nominaArr = informacion_nomina1.Split('|');
-				for ( int i1 = 0 ; i1 < ((informacion_nominaArr).Length) ; i1++ )				{
+				for ( int i1 = 0 ; i1 < informacion_nominaArr.Length ; i1++ )				{
 					if ( informacion_nominaArr[i1] != "")						{
 							var subElement = informacion_nominaArr[i1].Split('=');
 							// This is the document being voided, identified by its number, cune
@@ -219,7 +219,7 @@ namespace nomina	{
 				nomina.generalidades.rg_px_cune = new ExpandoObject();
 				nomina.generalidades.notificacion = new ExpandoObject();
 				var generalidadesArr = generalidades.Split('|');
-				for ( int i1 = 0 ; i1 < ((generalidadesArr).Length) ; i1++ )				{
+				for ( int i1 = 0 ; i1 < generalidadesArr.Length ; i1++ )				{
 					if ( generalidadesArr[i1] != "")						{
 							var subElement = generalidadesArr[i1].Split('=');
 							if ( subElement[0] == "tipo_ambiente_dian")							{
